@@ -54,7 +54,7 @@ public static class Extension
         // Newlines are swapped for a random 16-character token so the regex '.' (no Singleline
         // option) can span lines. They are restored before base64 decoding, and a leftover '\r' is
         // whitespace that FromBase64String ignores.
-        string tw = Me.String.Get.RndChar(16);
+        string tw = Me.String.MessageKey.GetRndChar(16);
         string charset = "";
         Regex regex = new Regex("charset=\"(?<g1>[a-xA-Z0-9- ]{2,20}?)\"", RegexOptions.None);
         if (regex.Matches(mail).Count >= 1)

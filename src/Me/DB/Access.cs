@@ -9,6 +9,7 @@ using System.IO;
 
 namespace Me.DB
 {
+    using File = System.IO.File;
       /// <summary>
     /// Microsoft Access 的摘要说明。
     /// </summary>

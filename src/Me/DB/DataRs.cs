@@ -17,7 +17,7 @@ namespace Me.DB
         public static bool RsUser(string 类型, string 用户, string 记录)
         {
             string sql = "INSERT INTO [记录] ([编码], [类型], [用户], [记录]) VALUES ('$sn', '$type', '$user', '$rs')";
-            sql = sql.Replace("$sn",Me.String.Get.RndChar(16));
+            sql = sql.Replace("$sn",Me.String.MessageKey.GetRndChar(16));
             sql = sql.Replace("$type", (类型 ?? "").Replace("'", "''"));
             sql = sql.Replace("$user", (用户 ?? "").Replace("'", "''"));
             sql = sql.Replace("$rs", (Extension.Left(记录, 250) ?? "").Replace("'", "''"));

@@ -30,7 +30,7 @@ namespace Me.String
             {
                 // Adds one random [key.xxxxxxxx] token per match. AIList later drops any variant
                 // that still holds such a token.
-                mk.Add("[key." + Me.String.Get.RndChar(8) + "]");
+                mk.Add("[key." + Me.String.MessageKey.GetRndChar(8) + "]");
             }
             mo = ReplaceN(mo, pattern, mk);
             ArrayList mv = new ArrayList();
@@ -60,7 +60,7 @@ namespace Me.String
         {
             // The two-character text backslash-n is hidden behind a random token while matching
             // and restored at the end.
-            string tmp = Get.RndChar(16);
+            string tmp = MessageKey.GetRndChar(16);
             string str = input;
             str = str.Replace("\\n", tmp);
 
@@ -298,7 +298,7 @@ namespace Me.String
                     ms = Regex.Matches(Key, @"(S|String) *\((?<g1>)(.+?)\)", RegexOptions.IgnoreCase);
                     if (ms.Count >= 1)
                     {
-                        result = Me.String.Extension.SplitArrList(ms[0].Groups[2].Value, @",");
+                        result = Extension.SplitArrList(ms[0].Groups[2].Value, @",");
                     }
                     else
                     {
@@ -314,7 +314,7 @@ namespace Me.String
                         // The fields are start, end, format and step in days. Dates are whole
                         // OADate day numbers, so the time of day is dropped.
                         string g1 = ms[0].Groups[2].Value;
-                        string[] g1s = Me.String.Extension.SplitArr(g1, ",");
+                        string[] g1s = Extension.SplitArr(g1, ",");
                         int stime = (int)DateTime.Now.ToOADate();
                         int etime = stime;
                         int add = 1;
@@ -378,7 +378,7 @@ namespace Me.String
                         // Re-split after substitution. A failed parse keeps the previous day
                         // numbers, so T() gives today alone and a bad end gives only the start
                         // day.
-                        g1s = Me.String.Extension.SplitArr(g1, ",");
+                        g1s = Extension.SplitArr(g1, ",");
                         if (g1s.Length >= 1)
                         {
                             #region 如果输入的起始时间错误 则出现错误用默认的当前时间
@@ -451,7 +451,7 @@ namespace Me.String
                     if (ms.Count >= 1)
                     {
                         ArrayList ssl = new ArrayList();
-                        ssl = Me.String.Extension.SplitArrList(ms[0].Groups[2].Value, @",");
+                        ssl = Extension.SplitArrList(ms[0].Groups[2].Value, @",");
                         Me.DB.Access.UsingDefaultConntionString();
                         DataTable dt = new DataTable();
                         for (int i = 0; i < ssl.Count; i++)

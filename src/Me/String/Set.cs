@@ -81,7 +81,7 @@ namespace Me.String
         public static string ReplaseHtmlContent(string HtmlStr, string ReplaseOld, string ReplaseNew, bool supportReg, bool supportSame)
         {
             string PerConts = HtmlStr;
-            string HtmlBr = Me.String.Get.RndChar(24);
+            string HtmlBr = Me.String.MessageKey.GetRndChar(24);
             // '.' in the tag pattern does not match newlines, so newlines become a random token
             // first and a tag spanning lines matches as one.
             PerConts = Regex.Replace(PerConts, "\n", HtmlBr, RegexOptions.IgnoreCase);
@@ -109,7 +109,7 @@ namespace Me.String
                 {
                     dn = _Value.Substring(0, _lastIndex);
                     dn = dn.Replace(HtmlBr, "\n");
-                    dn = Me.String.Extension.Replace(dn, ReplaseOld, ReplaseNew, supportReg, supportSame);
+                    dn = Extension.Replace(dn, ReplaseOld, ReplaseNew, supportReg, supportSame);
                     _endConts += dn;
                 }
                 _Value = _Value.Substring(_CutLength);
@@ -118,7 +118,7 @@ namespace Me.String
             if (count == 0)
             {
                 string dn = "";
-                dn = Me.String.Extension.Replace(PerConts, ReplaseOld, ReplaseNew, supportReg, supportSame);
+                dn = Extension.Replace(PerConts, ReplaseOld, ReplaseNew, supportReg, supportSame);
                 _endConts += dn;
             }
             else
@@ -128,7 +128,7 @@ namespace Me.String
                 int _lastI = PerConts.LastIndexOf(_lv);
                 _Value = PerConts.Substring(_lastI + _lv.Length);
                 _Value = _Value.Replace(HtmlBr, "\n");
-                _Value = Me.String.Extension.Replace(_Value, ReplaseOld, ReplaseNew, supportReg, supportSame);
+                _Value = Extension.Replace(_Value, ReplaseOld, ReplaseNew, supportReg, supportSame);
                 _endConts += _Value;
             }
             _endConts = _endConts.Replace(HtmlBr, "\n");

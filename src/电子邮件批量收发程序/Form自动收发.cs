@@ -1150,7 +1150,7 @@ namespace 电子邮件批量收发程序
                                     case 1:
                                         if (File.Exists(bodyFilePath))
                                         {
-                                            bodyFilePath = paths + Extension.GetRegexFileName(邮件标题) + "（" + Me.String.Get.RndChar(3) + "）.txt";
+                                            bodyFilePath = paths + Extension.GetRegexFileName(邮件标题) + "（" + Me.String.MessageKey.GetRndChar(3) + "）.txt";
                                         }
                                         break;
                                     case 2:

@@ -650,7 +650,7 @@ namespace 电子邮件批量收发程序
             string tmp = 原文本.GetString().ToText();
 
             string fileSave = savePL + this.Text.GetRegexFileName() + ".txt";
-            string rnd = Me.String.Get.RndChar(4);
+            string rnd = Me.String.MessageKey.GetRndChar(4);
             bool flag = false;
             if (File.Exists(fileSave))
             {
