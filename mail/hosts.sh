@@ -17,6 +17,7 @@ ssl = no
 disable_plaintext_auth = no
 auth_mechanisms = plain login
 auth_failure_delay = 0
+login_trusted_networks = 127.0.0.0/8
 log_path = /var/log/dovecot.log
 mail_location = maildir:$MAILDIRS/%d/%n
 mail_uid = vmail
@@ -31,6 +32,11 @@ userdb {
   args = uid=vmail gid=vmail home=$MAILDIRS/%d/%n allow_all_users=yes
 }
 pop3_uidl_format = %08Xu%08Xv
+service anvil {
+  unix_listener anvil-auth-penalty {
+    mode = 0
+  }
+}
 service lmtp {
   unix_listener /var/spool/postfix/private/dovecot-lmtp {
     user = postfix

@@ -1,6 +1,7 @@
 // Stand-in for the outside POP3 library that the program calls as Email.POP3.POPClient.
 // Written from the program's calls alone; the POP3 protocol itself is handed on to MailKit.
 using System;
+using System.Threading;
 using MailKit.Net.Pop3;
 using MailKit.Security;
 
@@ -9,6 +10,7 @@ namespace Email.POP3
     public class POPClient
     {
         private Pop3Client client = new Pop3Client();
+        private CancellationTokenSource cancel = new CancellationTokenSource();
 
         public event EventHandler AuthenticationBegan;
         public event EventHandler AuthenticationFinished;
@@ -29,10 +31,11 @@ namespace Email.POP3
         {
             Disconnect();
             client = new Pop3Client();
+            cancel = new CancellationTokenSource();
             Raise(CommunicationBegan);
             try
             {
-                client.Connect(server, port, SecureSocketOptions.None);
+                client.Connect(server, port, SecureSocketOptions.None, cancel.Token);
                 Raise(CommunicationOccured);
             }
             catch
@@ -46,7 +49,9 @@ namespace Email.POP3
             Raise(AuthenticationBegan);
             try
             {
-                client.Authenticate(user, password);
+                // One USER/PASS attempt, not one per SASL mechanism.
+                client.AuthenticationMechanisms.Clear();
+                client.Authenticate(user, password, cancel.Token);
                 Raise(AuthenticationFinished);
             }
             catch
@@ -54,16 +59,20 @@ namespace Email.POP3
             }
         }
 
-        /// <summary>Ends the session (QUIT, so deletions take effect); safe when not connected.</summary>
+        /// <summary>
+        /// Ends the session (QUIT, so deletions take effect); safe when not connected. Called from
+        /// another thread, it first cancels the command in progress there.
+        /// </summary>
         public void Disconnect()
         {
+            cancel.Cancel();
             if (!client.IsConnected)
             {
                 return;
             }
             try
             {
-                client.Disconnect(true);
+                client.Disconnect(true, CancellationToken.None);
             }
             catch
             {
@@ -94,7 +103,7 @@ namespace Email.POP3
             {
                 using (var raw = new System.IO.MemoryStream())
                 {
-                    client.GetStream(n - 1, onlyHeader).CopyTo(raw);
+                    client.GetStream(n - 1, onlyHeader, cancel.Token).CopyTo(raw);
                     return new Email.MIMEParser.Message(raw.ToArray());
                 }
             }
@@ -117,7 +126,7 @@ namespace Email.POP3
             }
             try
             {
-                client.DeleteMessage(n - 1);
+                client.DeleteMessage(n - 1, cancel.Token);
                 return true;
             }
             catch

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using 电子邮件批量收发程序;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -19,28 +20,48 @@ static class Ui
     public static readonly string Samples = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../mail/samples"));
     public static string Data;
 
-    /// <summary>Runs body on a new STA thread with a fresh settings folder, rethrowing its failure.</summary>
+    static readonly System.Collections.Concurrent.BlockingCollection<Action> Work = new System.Collections.Concurrent.BlockingCollection<Action>();
+
+    /// <summary>
+    /// Runs body on the one UI thread of the test run (Mono's WindowsFormsSynchronizationContext
+    /// marshals to the thread that first made one), with a fresh settings folder.
+    /// </summary>
     public static void Run(Action body)
     {
+        if (UiThread == null)
+        {
+            UiThread = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                foreach (Action next in Work.GetConsumingEnumerable()) { next(); }
+            });
+            UiThread.IsBackground = true;
+            UiThread.SetApartmentState(ApartmentState.STA);
+            UiThread.Start();
+        }
         Data = Path.Combine(Path.GetTempPath(), "dalmelia-" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(Data);
         Environment.SetEnvironmentVariable("XDG_DATA_HOME", Data);
         Exception failure = null;
-        Thread thread = new Thread(() =>
+        var done = new ManualResetEventSlim();
+        Work.Add(() =>
         {
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             try { body(); }
             catch (Exception ex) { failure = ex; }
             finally
             {
+                foreach (System.Windows.Forms.Timer t in Timers) { t.Dispose(); }
+                Timers.Clear();
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) { f.Dispose(); }
+                done.Set();
             }
         });
-        thread.SetApartmentState(ApartmentState.STA);
-        thread.Start();
-        thread.Join();
+        done.Wait();
         if (failure != null) { throw new Exception(failure.Message, failure); }
     }
+
+    static Thread UiThread;
+    static readonly List<System.Windows.Forms.Timer> Timers = new List<System.Windows.Forms.Timer>();
 
     /// <summary>Pumps messages until done() holds; fails after the deadline.</summary>
     public static void Wait(Func<bool> done, int seconds = 30, string what = "condition")
@@ -48,10 +69,18 @@ static class Ui
         DateTime end = DateTime.Now.AddSeconds(seconds);
         while (!done())
         {
-            if (DateTime.Now > end) { throw new TimeoutException("waited for " + what); }
+            if (DateTime.Now > end) { throw new TimeoutException("waited for " + what + Debug()); }
             Application.DoEvents();
             Thread.Sleep(20);
         }
+    }
+
+    public static string Debug()
+    {
+        var main = Application.OpenForms.OfType<信天邮主程序>().FirstOrDefault();
+        if (main == null) { return ""; }
+        return " | busy=" + Get<System.ComponentModel.BackgroundWorker>(main, "异步邮件登录").IsBusy + " conn=" + main.邮件接收体.Connected + " | " + Get<Label>(main, "txtTotalMessages").Text + " | " + string.Join(" / ", Get<ListBox>(main, "事件列表").Items.Cast<object>())
+            + " | " + string.Join(" / ", main.listMessages.Items.Cast<ListViewItem>().Select(i => i.SubItems[0].Text + "#" + i.SubItems[3].Text));
     }
 
     public static void Pump(int ms)
@@ -72,6 +101,7 @@ static class Ui
             }
         };
         timer.Start();
+        Timers.Add(timer);
         return timer;
     }
 
@@ -107,6 +137,42 @@ static class Ui
     public static void Click(object form, string control)
     {
         Call(form, control + "_Click", null, EventArgs.Empty);
+    }
+
+    public static Type Globals = typeof(信天邮主程序).Assembly.GetType("电子邮件批量收发程序.dalmelia");
+
+    /// <summary>Starts the main window the way dalmelia.Main does, with a saved user profile.</summary>
+    public static 信天邮主程序 Main()
+    {
+        var user = new System.Collections.Hashtable { { "姓名", "张三" }, { "单位", "示例报社" }, { "职务", "编辑" }, { "电子邮件", "zhang@example.test" } };
+        Me.File.Serialize.FileSerialize(Data + @"\Bradavan.Mail\Config\User.config", user);
+        foreach (string list in new[] { "不含", "必含", "拒收" })
+        {
+            Globals.GetField(list).SetValue(null, new System.Collections.ArrayList());
+        }
+        var main = new 信天邮主程序();
+        main.Show();
+        return main;
+    }
+
+    /// <summary>Main window logged in to news@example.test holding the given samples.</summary>
+    public static 信天邮主程序 LoggedIn(params string[] samples)
+    {
+        Mailbox(samples);
+        var main = Main();
+        Get<TextBox>(main, "电子邮件").Text = "news@example.test";
+        Get<TextBox>(main, "邮件密码").Text = "news123";
+        Click(main, "login");
+        Wait(() => Get<Button>(main, "收").Enabled, what: "login");
+        return main;
+    }
+
+    /// <summary>Runs 收 (receive) and waits until it has finished.</summary>
+    public static ListView Receive(信天邮主程序 main)
+    {
+        Click(main, "收");
+        Wait(() => Get<Label>(main, "收取结果").Text.StartsWith("当前成功收取到"), what: "receive");
+        return main.listMessages;
     }
 
     /// <summary>Empties news@example.test and puts the named sample messages in, oldest first.</summary>

@@ -765,7 +765,9 @@ namespace 电子邮件批量收发程序
 
             this.显示通讯消息("删除完成，重新登录！");
             // Ending the session and logging in again gives a new session. POP3 message numbers
-            // from the old session do not carry over, so the list must be rebuilt.
+            // from the old session do not carry over, so the list must be rebuilt and the
+            // rejected numbers dropped.
+            拒收组.Clear();
             this.LoginOut();
             this.Login();
         }
@@ -2574,7 +2576,6 @@ namespace 电子邮件批量收发程序
             this.listMessages.Location = new System.Drawing.Point(3, 3);
             this.listMessages.Name = "listMessages";
             this.listMessages.Size = new System.Drawing.Size(826, 179);
-            this.listMessages.Sorting = System.Windows.Forms.SortOrder.Ascending;
             this.listMessages.TabIndex = 19;
             this.listMessages.UseCompatibleStateImageBehavior = false;
             this.listMessages.View = System.Windows.Forms.View.Details;
