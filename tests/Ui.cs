@@ -191,11 +191,21 @@ static class Ui
         }
     }
 
-    /// <summary>The texts of the messages in a user's mailbox.</summary>
-    public static List<string> Inbox(string user)
+    /// <summary>The messages in a user's mailbox, waiting up to 20 s for at least count of them.</summary>
+    public static List<MimeKit.MimeMessage> Inbox(string user, int count = 1)
     {
         string box = Maildirs + user + "/";
-        return new[] { "new", "cur" }.Where(d => Directory.Exists(box + d))
-            .SelectMany(d => Directory.GetFiles(box + d)).Select(File.ReadAllText).ToList();
+        Func<IEnumerable<string>> files = () => new[] { "new", "cur" }.Where(d => Directory.Exists(box + d)).SelectMany(d => Directory.GetFiles(box + d));
+        Wait(() => files().Count() >= count, 20, "mail for " + user);
+        return files().Select(f => MimeKit.MimeMessage.Load(f)).ToList();
+    }
+
+    /// <summary>Empties a user's mailbox.</summary>
+    public static void Clear(string user)
+    {
+        foreach (string d in new[] { "new", "cur" })
+        {
+            if (Directory.Exists(Maildirs + user + "/" + d)) { foreach (string f in Directory.GetFiles(Maildirs + user + "/" + d)) { File.Delete(f); } }
+        }
     }
 }

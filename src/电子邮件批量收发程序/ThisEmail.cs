@@ -302,7 +302,6 @@ namespace 电子邮件批量收发程序
                     收取信息.Nodes.Add("   发件人:" + 当前电子邮件.From + "<" + 当前电子邮件.FromEmail + ">");
 
                     收件人.Text = Extension.ToString(当前电子邮件.TO, "\r\n") + "\r\n" + _电子邮件;
-                    收件人.Text = 当前电子邮件.ReplyToEmail;
                     抄送人.Lines = 当前电子邮件.CC;
 
                     ArrayList eb1 = 当前电子邮件.MessageBody;
