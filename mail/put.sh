@@ -1,10 +1,10 @@
 #!/usr/bin/env bash
-# Puts .eml files into a mailbox (default news@example.test): mail/put.sh mail/samples/*.eml
+# Puts .eml files into a mailbox (default news@example.test), in the order given:
+#   mail/put.sh mail/samples/*.eml
+#   mail/put.sh other@example.test some.eml
 set -e
-box=/var/mail/vhosts/example.test/news
-if [[ "$1" == *@example.test ]]; then box=/var/mail/vhosts/example.test/${1%@example.test}; shift; fi
-mkdir -p "$box/new" "$box/cur" "$box/tmp"
+user=news@example.test
+if [[ "$1" == *@example.test ]]; then user=$1; shift; fi
 for f in "$@"; do
-  cp "$f" "$box/new/$(date +%s%N).$RANDOM.put"
+  doveadm -c /etc/dovecot/example.test.conf save -u "$user" < "$f"
 done
-chown -R vmail:vmail "$box"

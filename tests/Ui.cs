@@ -171,24 +171,23 @@ static class Ui
     public static ListView Receive(信天邮主程序 main)
     {
         Click(main, "收");
-        Wait(() => Get<Label>(main, "收取结果").Text.StartsWith("当前成功收取到"), what: "receive");
+        Wait(() => Get<Label>(main, "收取结果").Text.StartsWith("当前成功收取到") && Get<Button>(main, "收").Enabled
+            && !Get<System.ComponentModel.BackgroundWorker>(main, "异步拒收删除").IsBusy && !Get<System.ComponentModel.BackgroundWorker>(main, "异步邮件登录").IsBusy, what: "receive");
         return main.listMessages;
     }
 
-    /// <summary>Empties news@example.test and puts the named sample messages in, oldest first.</summary>
+    /// <summary>Empties news@example.test and saves the named sample messages into it, oldest first.</summary>
     public static void Mailbox(params string[] samples)
     {
-        string box = Maildirs + "news/";
-        foreach (string sub in new[] { "new", "cur" })
-        {
-            Directory.CreateDirectory(box + sub);
-            foreach (string f in Directory.GetFiles(box + sub)) { File.Delete(f); }
-        }
-        int n = 0;
+        string doveadm = "doveadm -c /etc/dovecot/example.test.conf ";
+        string script = doveadm + "expunge -u news@example.test mailbox INBOX all";
         foreach (string sample in samples)
         {
-            File.Copy(Path.Combine(Samples, sample), box + "new/" + (1000000000 + n++) + ".M1P1.test");
+            script += " && " + doveadm + "save -u news@example.test < '" + Path.Combine(Samples, sample) + "'";
         }
+        var process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("/bin/sh", "-c \"" + script + "\"") { UseShellExecute = false });
+        process.WaitForExit();
+        Assert.Equal(0, process.ExitCode);
     }
 
     /// <summary>The messages in a user's mailbox, waiting up to 20 s for at least count of them.</summary>

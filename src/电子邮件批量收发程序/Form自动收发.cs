@@ -610,7 +610,7 @@ namespace 电子邮件批量收发程序
                 {
                     this._重读间隔 = mc;
                 }
-                收取信息.Nodes.Add("当前登录服务器[" + this._邮件服务 + "]成功，共读取到邮件 ( " + (mc - 1) + " ) 条  + " + (计时结束 - 计时开始).TotalSeconds + "秒");
+                收取信息.Nodes.Add("当前登录服务器[" + this._邮件服务 + "]成功，共读取到邮件 ( " + mc + " ) 条  + " + (计时结束 - 计时开始).TotalSeconds + "秒");
                 this.总进度.Value = 0;
                 this.消息.Text = "初始化成功，准备收取第一封邮件.";
                 this.计时器.Start();
@@ -658,7 +658,8 @@ namespace 电子邮件批量收发程序
                 if (messageCount >= 1)
                 {
                     this.连续收取 = true;
-                    for (int i = messageCount - 1; i >= 0; i--)
+                    // POP3 message numbers run from 1 (oldest) to messageCount (newest).
+                    for (int i = messageCount; i >= 1; i--)
                     {
                         if (!子任务.CancellationPending)
                         {

@@ -291,7 +291,9 @@ namespace 电子邮件批量收发程序
         private void 后台收取_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             进度.Value = e.ProgressPercentage;
-            if (当前电子邮件 != null)
+            // Only the report sent after the message arrived (70) fills the window, so a fast
+            // server does not fill it twice.
+            if (当前电子邮件 != null && e.ProgressPercentage >= 70)
             {
                 try
                 {

@@ -1,0 +1,92 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using 电子邮件批量收发程序;
+
+public class AutoTests
+{
+    /// <summary>Runs a menu item that opens 自动收发 and closes it once its log holds done.</summary>
+    static List<string> Download(信天邮主程序 main, string menu, string done = "当前收取工作全部结束")
+    {
+        var log = new List<string>();
+        var answer = Ui.Answer(f =>
+        {
+            var auto = f as 自动收发;
+            if (auto == null) { return false; }
+            var nodes = Ui.Get<TreeView>(auto, "收取信息").Nodes.Cast<TreeNode>().ToList();
+            if (!nodes.Any(n => n.Text.StartsWith(done))) { return false; }
+            log.AddRange(nodes.SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>())).Select(n => n.Text));
+            log.Add("rows=" + Ui.Get<ListView>(auto, "listMessages").Items.Count);
+            auto.Close();
+            return true;
+        });
+        Ui.Call(main, menu, null, null);
+        answer.Stop();
+        Assert.NotEmpty(log);
+        return log;
+    }
+
+    static string Folder(信天邮主程序 main)
+    {
+        string folder = Path.Combine(Ui.Data, "out");
+        Directory.CreateDirectory(folder);
+        main.保存位置.Text = folder;
+        return folder;
+    }
+
+    static string[] Files(string folder)
+    {
+        return Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n).ToArray();
+    }
+
+    [Fact]
+    public void DownloadsAllBodiesAndAttachments()
+    {
+        Ui.Run(() =>
+        {
+            var main = Ui.LoggedIn("plain.eml", "gb2312.eml", "attach.eml");
+            string folder = Folder(main);
+            Ui.Get<CheckBox>(main, "转换文本").Checked = false;
+            Ui.Get<CheckBox>(main, "导出图片").Checked = false;
+            Ui.Receive(main);
+            var log = Download(main, "收取当前所有邮件_toolStripMenuItem5_Click");
+            Assert.True(log.Contains("rows=3"), string.Join("\n", log));
+            Assert.Equal(new[] {
+                "Contribution with attachments 附件（01）稿件.txt", "Contribution with attachments 附件（02）story.doc",
+                "Contribution with attachments 附件（03）photo.png", "Contribution with attachments 附件（04）notes.pdf",
+                "Contribution with attachments.txt", "Plain contribution.txt", "新闻稿件：春节见闻.txt" }, Files(folder));
+            string body = File.ReadAllText(Path.Combine(folder, "新闻稿件：春节见闻.txt"));
+            Assert.Contains("□ 邮件发件人：王五 <wangwu@example.test>", body);
+            Assert.Contains("这是一篇来自王五的新闻稿件。", body);
+            Assert.Contains("      √ Contribution with attachments 附件（02）story.doc 保存成功！", log);
+
+            Ui.Get<RadioButton>(main, "方式2").Checked = true;
+            Download(main, "收取当前所有邮件_toolStripMenuItem5_Click");
+            Assert.Equal(2, Files(folder).Count(n => System.Text.RegularExpressions.Regex.IsMatch(n, "^Plain contribution(（[0-9A-Z]{3}）)?\\.txt$")));
+            Assert.Equal(10, Files(folder).Length);
+        });
+    }
+
+    [Fact]
+    public void ConvertsWordAttachmentsAndDeletesAfterwards()
+    {
+        Ui.Run(() =>
+        {
+            var main = Ui.LoggedIn("attach.eml", "docx.eml");
+            string folder = Folder(main);
+            Ui.Get<CheckBox>(main, "执行后删除邮件").Checked = true;
+            Ui.Receive(main);
+            var log = Download(main, "收取当前所有邮件_toolStripMenuItem5_Click");
+            Assert.Equal(new[] {
+                "Contribution with attachments 附件（01）稿件.txt", "Contribution with attachments 附件（02）story.Text",
+                "Contribution with attachments 附件（03）photo.png", "Contribution with attachments.txt",
+                "Docx contribution 附件（01）story.txt", "Docx contribution.txt" }, Files(folder));
+            Assert.Equal("Word document text of the contribution.\n", File.ReadAllText(Path.Combine(folder, "Contribution with attachments 附件（02）story.Text")));
+            Assert.StartsWith("Docx contribution text.", File.ReadAllText(Path.Combine(folder, "Docx contribution 附件（01）story.txt")));
+            Assert.Contains(log, l => l.EndsWith("删除邮件成功! [     2 ]"));
+            Assert.Empty(Directory.GetFiles(Ui.Maildirs + "news/cur").Concat(Directory.GetFiles(Ui.Maildirs + "news/new")));
+        });
+    }
+}
