@@ -107,4 +107,51 @@ public class MailboxTests
             Assert.Equal(4, list.SelectedItems.Count);
         });
     }
+
+    static void Lists(string[] notContain, string[] mustContain, string[] reject)
+    {
+        Ui.Globals.GetField("不含").SetValue(null, new System.Collections.ArrayList(notContain));
+        Ui.Globals.GetField("必含").SetValue(null, new System.Collections.ArrayList(mustContain));
+        Ui.Globals.GetField("拒收").SetValue(null, new System.Collections.ArrayList(reject));
+    }
+
+    [Fact]
+    public void FilteredReceiveDeletesRejectedMailThenLogsInAgain()
+    {
+        Ui.Run(() =>
+        {
+            var main = Ui.LoggedIn(All);
+            Lists(new[] { "HTML" }, new[] { "", "contribution" }, new[] { "Zhao Liu<ZhaoLiu@example.test>" });
+            ListView list = Ui.Receive(main);
+            Assert.Equal(new[] { "Plain contribution" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[0].Text));
+            var events = Ui.Get<ListBox>(main, "事件列表").Items.Cast<object>().Select(o => o.ToString()).ToList();
+            Assert.Contains(events, e => e.StartsWith("删除完成，重新登录！"));
+            Assert.Equal(3, events.Count(e => e.Contains("删除成功！")));
+            Assert.Equal(1, main.邮件接收体.GetMessageCount());
+        });
+    }
+
+    [Fact]
+    public void RejectedSenderIsLeftOutOfTheNextReceive()
+    {
+        Ui.Run(() =>
+        {
+            var main = Ui.LoggedIn(All);
+            Ui.Get<CheckBox>(main, "删除拒收邮件").Checked = false;
+            Ui.Call(main, "过滤配置_LinkClicked", null, null);
+            var filters = Application.OpenForms.OfType<收取过滤配置>().Single();
+            Ui.Get<TextBox>(filters, "不含").Text = "\r\nHTML\r\n";
+            Ui.Click(filters, "保存");
+            ListView list = Ui.Receive(main);
+            Assert.Equal(3, list.Items.Count);
+            list.Items[2].Selected = true;
+            Ui.Call(main, "拒收选中稿件作者ToolStripMenuItem_Click", null, null);
+            Assert.Equal(new[] { "Zhang San<zhang@example.test>" }, ((System.Collections.ArrayList)Ui.Globals.GetField("拒收").GetValue(null)).Cast<string>());
+            var saved = (System.Collections.Hashtable)Me.File.Serialize.FileDeSerialize(Ui.Data + @"\Bradavan.Mail\MailSelect.config");
+            Assert.Equal(new[] { "HTML" }, ((System.Collections.ArrayList)saved["不含"]).Cast<string>());
+            Assert.Equal(new[] { "Zhang San<zhang@example.test>" }, ((System.Collections.ArrayList)saved["拒收"]).Cast<string>());
+            list = Ui.Receive(main);
+            Assert.Equal(new[] { "Contribution with attachments", "新闻稿件：春节见闻" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[0].Text));
+        });
+    }
 }

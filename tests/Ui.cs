@@ -52,12 +52,28 @@ static class Ui
             {
                 foreach (System.Windows.Forms.Timer t in Timers) { t.Dispose(); }
                 Timers.Clear();
+                Quiet();
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) { f.Dispose(); }
                 done.Set();
             }
         });
         done.Wait();
         if (failure != null) { throw new Exception(failure.Message, failure); }
+    }
+
+    /// <summary>Lets the windows' workers finish and logs them out, so no session outlives its test.</summary>
+    static void Quiet()
+    {
+        var forms = Application.OpenForms.Cast<Form>().ToList();
+        Func<bool> idle = () => forms.SelectMany(f => f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+            .Where(x => x.FieldType == typeof(System.ComponentModel.BackgroundWorker)).Select(x => (System.ComponentModel.BackgroundWorker)x.GetValue(f)))
+            .All(w => w == null || !w.IsBusy);
+        try { Wait(() => { bool was = idle(); Pump(300); return was && idle(); }, 20, "idle windows"); } catch (TimeoutException) { }
+        foreach (Form f in forms)
+        {
+            var pop = f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).FirstOrDefault(x => x.FieldType == typeof(Email.POP3.POPClient));
+            if (pop != null) { ((Email.POP3.POPClient)pop.GetValue(f)).Disconnect(); }
+        }
     }
 
     static Thread UiThread;

@@ -130,6 +130,9 @@ namespace 电子邮件批量收发程序
             邮件密码_TextChanged(null, null);
           
             txtPOPServer_TextChanged(null, null);
+            // Likewise the filter flags follow the designer's check boxes until settings load.
+            收取过滤_CheckedChanged(null, null);
+            删除拒收邮件_CheckedChanged(null, null);
 
 
             加载设置();
