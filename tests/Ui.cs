@@ -130,6 +130,22 @@ static class Ui
         return true;
     }
 
+    static IEnumerable<Control> All(Control c)
+    {
+        foreach (Control x in c.Controls) { yield return x; foreach (Control y in All(x)) { yield return y; } }
+    }
+
+    /// <summary>Answers a file dialog the way a user does: types the path and presses Save or Open.</summary>
+    public static bool FileDialog(Form f, string path)
+    {
+        var controls = All(f).ToList();
+        int label = controls.FindIndex(c => c.Text == "File name:");
+        if (f.GetType().Name != "DialogForm" || label < 0) { return false; }
+        controls.Skip(label).OfType<ComboBox>().Skip(1).First().Text = path;
+        controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+        return true;
+    }
+
     public static T Get<T>(object o, string name)
     {
         for (Type t = o.GetType(); t != null; t = t.BaseType)

@@ -998,10 +998,10 @@ namespace 电子邮件批量收发程序
             if (this.保存文件对话.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 string path = this.保存文件对话.FileName;
-                // The path is cut back to the folder, including the trailing backslash. With two
+                // The path is cut back to the folder, including the trailing separator. With two
                 // or more selected entries, files are named 0.txt, 1.txt and so on in that folder,
                 // overwriting existing ones. A single entry uses the chosen name.
-                path = path.Substring(0, path.LastIndexOf("\\") + 1);
+                path = path.Substring(0, path.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
                 if (p >= 2)
                 {
                     for (int i = 0; i < this.事件列表.SelectedItems.Count; i++)
@@ -1037,7 +1037,7 @@ namespace 电子邮件批量收发程序
             if (this.保存文件对话.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 string path = this.保存文件对话.FileName;
-                path = path.Substring(0, path.LastIndexOf(@"\") + 1);
+                path = path.Substring(0, path.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
                 for (int i = 0; i < this.事件列表.Items.Count; i++)
                 {
 
@@ -1064,9 +1064,10 @@ namespace 电子邮件批量收发程序
 
 
                     // Group 1 is the unnamed digit group, because .NET numbers unnamed groups
-                    // before named ones. With Singleline, the greedy ".*" after "@" consumes the
+                    // before named ones. The lazy ".*?" leaves the whole number to the digit group.
+                    // With Singleline, the greedy ".*" after "@" consumes the
                     // rest of the entry, so each entry yields at most one match.
-                    string pattern = @"<.*(?<g1>)(\d{8,16})@.*>?";
+                    string pattern = @"<.*?(?<g1>)(\d{8,16})@.*>?";
                     Regex rx = new Regex(pattern, (RegexOptions.IgnoreCase | (RegexOptions.Multiline | RegexOptions.Singleline)));
                     int count = rx.Matches(s).Count;
                     if (!(count < 1))
@@ -1149,7 +1150,7 @@ namespace 电子邮件批量收发程序
 
 
                     // No range check is made on the numbers, so values above 255 also match.
-                    string pattern = @"\d{1,3}\.\d{1,3}\.\d{1,3}\.\d{1,3}?";
+                    string pattern = @"\d{1,3}\.\d{1,3}\.\d{1,3}\.\d{1,3}";
                     Regex rx = new Regex(pattern, (RegexOptions.IgnoreCase | (RegexOptions.Multiline | RegexOptions.Singleline)));
                     int count = rx.Matches(s).Count;
                     if (!(count < 1))
