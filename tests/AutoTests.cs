@@ -66,6 +66,16 @@ public class AutoTests
             Download(main, "收取当前所有邮件_toolStripMenuItem5_Click");
             Assert.Equal(2, Files(folder).Count(n => System.Text.RegularExpressions.Regex.IsMatch(n, "^Plain contribution(（[0-9A-Z]{3}）)?\\.txt$")));
             Assert.Equal(10, Files(folder).Length);
+
+            string plain = Path.Combine(folder, "Plain contribution.txt");
+            File.WriteAllText(plain, "old");
+            Ui.Get<RadioButton>(main, "方式1").Checked = true;
+            Download(main, "收取当前所有邮件_toolStripMenuItem5_Click");
+            Assert.Equal("old", File.ReadAllText(plain));
+            Ui.Get<RadioButton>(main, "方式3").Checked = true;
+            Download(main, "收取当前所有邮件_toolStripMenuItem5_Click");
+            Assert.StartsWith("■  Plain contribution", File.ReadAllText(plain));
+            Assert.Equal(10, Files(folder).Length);
         });
     }
 
@@ -117,6 +127,31 @@ public class AutoTests
             Assert.Equal(new[] { "Contribution with attachments 附件（01）稿件.txt", "Contribution with attachments 附件（02）story.doc",
                 "Contribution with attachments 附件（03）photo.png", "Contribution with attachments 附件（04）notes.pdf",
                 "Contribution with attachments.txt", "新闻稿件：春节见闻.txt" }, Files(folder));
+        });
+    }
+
+    [Fact]
+    public void FilteredBatchDeletesRejectedMailAndSendsReceipts()
+    {
+        Ui.Run(() =>
+        {
+            Ui.Clear("zhaoliu");
+            var main = Ui.LoggedIn("plain.eml", "html.eml", "attach.eml");
+            string folder = Folder(main);
+            Ui.Get<CheckBox>(main, "转换文本").Checked = false;
+            Ui.Get<CheckBox>(main, "导出图片").Checked = false;
+            Ui.Get<CheckBox>(main, "收取后回执").Checked = true;
+            Me.File.Serialize.FileSerialize(Ui.Data + @"\Bradavan.Mail\Mail.sys", new System.Collections.ArrayList { "稿件已收到", "谢谢来稿。" });
+            Ui.Receive(main);
+            Ui.Globals.GetField("不含").SetValue(null, new System.Collections.ArrayList { "plain" });
+            Ui.Globals.GetField("拒收").SetValue(null, new System.Collections.ArrayList { "Li Si<lisi@example.test>" });
+            var log = Download(main, "收取当前所有邮件_toolStripMenuItem5_Click", "当前收取工作全部结束...");
+            Assert.Equal(5, Files(folder).Length);
+            Assert.All(Files(folder), n => Assert.StartsWith("Contribution with attachments", n));
+            Assert.Contains("      ‹├─Contribution with attachments   zhaoliu@example.test  的回复发送成功！", log);
+            Assert.Equal(2, log.Count(l => l.Contains("删除邮件成功!")));
+            Assert.Equal("稿件已收到（Contribution with attachments）", Ui.Inbox("zhaoliu").Single().Subject);
+            Ui.Wait(() => Directory.GetFiles(Ui.Maildirs + "news/cur").Length + Directory.GetFiles(Ui.Maildirs + "news/new").Length == 1, 10, "deletions");
         });
     }
 }
