@@ -11,6 +11,7 @@ namespace Email.POP3
     {
         private Pop3Client client = new Pop3Client();
         private CancellationTokenSource cancel = new CancellationTokenSource();
+        private volatile bool busy;
 
         public event EventHandler AuthenticationBegan;
         public event EventHandler AuthenticationFinished;
@@ -33,6 +34,7 @@ namespace Email.POP3
             client = new Pop3Client();
             cancel = new CancellationTokenSource();
             Raise(CommunicationBegan);
+            busy = true;
             try
             {
                 client.Connect(server, port, SecureSocketOptions.None, cancel.Token);
@@ -41,12 +43,14 @@ namespace Email.POP3
             catch
             {
             }
+            busy = false;
         }
 
         /// <summary>Logs in; a refused login leaves Connected false.</summary>
         public void Authenticate(string user, string password)
         {
             Raise(AuthenticationBegan);
+            busy = true;
             try
             {
                 // One USER/PASS attempt, not one per SASL mechanism.
@@ -57,15 +61,22 @@ namespace Email.POP3
             catch
             {
             }
+            busy = false;
         }
 
         /// <summary>
         /// Ends the session (QUIT, so deletions take effect); safe when not connected. Called from
-        /// another thread, it first cancels the command in progress there.
+        /// another thread while a log-in waits on the server, it stops that log-in.
         /// </summary>
         public void Disconnect()
         {
             cancel.Cancel();
+            if (busy)
+            {
+                // Closing the connection under the waiting command is what stops it.
+                client.Dispose();
+                return;
+            }
             if (!client.IsConnected)
             {
                 return;

@@ -154,4 +154,29 @@ public class MailboxTests
             Assert.Equal(new[] { "Contribution with attachments", "新闻稿件：春节见闻" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[0].Text));
         });
     }
+
+    [Fact]
+    public void CancelStopsALoginInProgress()
+    {
+        Ui.Run(() =>
+        {
+            var silent = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            silent.Start();
+            var main = Ui.Main();
+            Ui.Get<TextBox>(main, "电子邮件").Text = "news@example.test";
+            Ui.Get<TextBox>(main, "邮件密码").Text = "news123";
+            Ui.Get<TextBox>(main, "邮件服务").Text = "127.0.0.1";
+            Ui.Get<NumericUpDown>(main, "通讯端口").Value = ((System.Net.IPEndPoint)silent.LocalEndpoint).Port;
+            Ui.Click(main, "login");
+            Ui.Pump(300);
+            Assert.True(Ui.Get<Button>(main, "取消验证").Enabled);
+            Ui.Click(main, "取消验证");
+            var worker = Ui.Get<System.ComponentModel.BackgroundWorker>(main, "异步邮件登录");
+            Ui.Wait(() => !worker.IsBusy && Ui.Get<Button>(main, "login").Text == "登录", 5, "cancelled login");
+            Ui.Pump(500);
+            Assert.False(worker.IsBusy);
+            Assert.False(Ui.Get<Button>(main, "收").Enabled);
+            silent.Stop();
+        });
+    }
 }

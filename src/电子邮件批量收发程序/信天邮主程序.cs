@@ -850,6 +850,7 @@ namespace 电子邮件批量收发程序
                 this.邮件接收体.Authenticate(this.电子邮件.Text, this.邮件密码.Text);
                 backgroundWorker.ReportProgress(50, this.邮件接收体.GetMessageCount());
             }
+            e.Cancel = backgroundWorker.CancellationPending;
         }
         private void 邮件登录_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
         {
@@ -885,7 +886,8 @@ namespace 电子邮件批量收发程序
 
                 // The counter goes up once per failed attempt, and retries stop when it exceeds
                 // 尝试次数. With the default of 5, the 6th failure stops, giving 6 attempts in all.
-                if (已尝试登录次数 > this.尝试次数.Value)
+                // A login stopped with 取消验证 is not retried.
+                if (已尝试登录次数 > this.尝试次数.Value || e.Cancelled)
                 {
                     this.计时器.Stop();
                     this.收.Enabled = false;
