@@ -41,6 +41,7 @@ public class ViewTests
                 tree.SelectedNode = tree.Nodes[i];
                 var worker = Ui.Get<System.ComponentModel.BackgroundWorker>(viewer, "邮件附件收取");
                 Assert.True(worker.IsBusy, "fired " + i);
+                Ui.Call(viewer, "附件_AfterSelect", tree, null);
                 Ui.Wait(() => !worker.IsBusy, what: "preview " + i);
                 Ui.Pump(100);
                 if (expected[i] == null) { Assert.True(Ui.Get<PictureBox>(viewer, "附件图片").Visible); }

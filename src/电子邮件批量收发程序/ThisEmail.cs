@@ -452,6 +452,9 @@ namespace 电子邮件批量收发程序
 
         private void 附件_AfterSelect(object sender, TreeViewEventArgs e)
         {
+            // Mono raises AfterSelect on both mouse down and mouse up of one click; the preview
+            // already under way is kept.
+            if (邮件附件收取.IsBusy) { return; }
             附件文本.Visible = false;
             附件图片.Visible = false;
             进度.Value = 0;
