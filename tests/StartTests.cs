@@ -12,7 +12,7 @@ public class StartTests
         Ui.Run(() =>
         {
             bool registered = false;
-            Ui.Answer(f =>
+            var register = Ui.Answer(f =>
             {
                 if (f is 用户登录 && !registered)
                 {
@@ -37,6 +37,7 @@ public class StartTests
             var main = new 信天邮主程序();
             main.Show();
             Ui.Wait(() => registered && Application.OpenForms.OfType<用户登录>().Count() == 0, what: "registration");
+            register.Stop();
             Assert.Equal("张三主编,欢迎您使用电子邮件快速收发管理系统", main.用户信息.Text);
             Assert.True(Ui.Get<ListView>(main, "listMessages").Visible);
             main.Close();
@@ -46,6 +47,16 @@ public class StartTests
             Ui.Pump(500);
             Assert.Empty(Application.OpenForms.OfType<用户登录>());
             Assert.Equal("张三主编,欢迎您使用电子邮件快速收发管理系统", again.用户信息.Text);
+            var shown = new List<string>();
+            Ui.Answer(f =>
+            {
+                if (!(f is 用户登录)) { return false; }
+                shown.AddRange(new[] { "姓名", "单位", "职务", "电子邮件" }.Select(n => Ui.Get<TextBox>(f, n).Text));
+                f.Close();
+                return true;
+            });
+            Ui.Call(again, "用户信息_LinkClicked", null, null);
+            Assert.Equal(new[] { "张三", "示例报社", "主编", "zhang@example.test" }, shown);
             again.Close();
         });
     }

@@ -92,6 +92,9 @@ public class ReceiptTests
             var viewer = Application.OpenForms.OfType<收取查看>().Single();
             Ui.Wait(() => Ui.Get<Label>(viewer, "消息").Text == "接收完成.", what: "viewer");
             Assert.Contains("这是一篇来自王五的新闻稿件。", Ui.Get<TextBox>(viewer, "纯文本").Text);
+            Ui.Get<ComboBox>(viewer, "文本目标编码").SelectedIndex = 1;
+            Assert.Equal("gb2312", Ui.Get<TextBox>(viewer, "Code_New").Text);
+            Assert.DoesNotContain("这是一篇来自王五的新闻稿件。", Ui.Get<TextBox>(viewer, "纯文本").Text);
 
             var receipt = Ui.Inbox("wangwu").Single();
             Assert.Equal("稿件已收到（新闻稿件：春节见闻）", receipt.Subject);
