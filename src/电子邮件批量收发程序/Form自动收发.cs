@@ -699,7 +699,8 @@ namespace 电子邮件批量收发程序
                                     {
                                         try
                                         {
-                                            邮件标题 = message.Subject.GetString().ToText();
+                                            // A local: the UI thread names the saved files by the field.
+                                            string 邮件标题 = message.Subject.GetString().ToText();
                                             ht.Add("邮件标题", 邮件标题);
 
                                             string 收件人 = message.FromEmail;
@@ -767,7 +768,7 @@ namespace 电子邮件批量收发程序
                                 {
                                     try
                                     {
-                                        邮件标题 = message.Subject.GetString().ToText();
+                                        string 邮件标题 = message.Subject.GetString().ToText();
                                         ht.Add("邮件标题", 邮件标题);
 
                                         string 收件人 = message.FromEmail;
