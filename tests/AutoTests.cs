@@ -101,32 +101,42 @@ public class AutoTests
     }
 
     [Fact]
-    public void AutomaticTaskReadsBatchesUpToTheCapThenStartsTheNextCycle()
+    public void AutomaticTaskConvertsAndDeletesEveryBatchUpToTheCapThenWaits()
     {
         Ui.Run(() =>
         {
-            var main = Ui.LoggedIn("plain.eml", "html.eml", "gb2312.eml", "attach.eml");
+            var main = Ui.LoggedIn("gb2312.eml", "attach.eml", "html.eml", "plain.eml");
             string folder = Folder(main);
-            Ui.Get<CheckBox>(main, "转换文本").Checked = false;
-            Ui.Get<CheckBox>(main, "导出图片").Checked = false;
             Ui.Get<CheckBox>(main, "开启自动任务").Checked = true;
+            Ui.Get<CheckBox>(main, "执行后删除邮件").Checked = true;
             Ui.Get<NumericUpDown>(main, "重读间隔").Value = 2;
             Ui.Get<NumericUpDown>(main, "收取邮件数").Value = 3;
             Ui.Get<NumericUpDown>(main, "执行间隔值").Value = 2;
             var boxes = new List<string>();
             Ui.Answer(f => Ui.MessageBox(f, DialogResult.OK, boxes));
+            int left = -1;
+            自动收发 auto = null;
+            Ui.Answer(f =>
+            {
+                if (left < 0 && (auto = f as 自动收发) != null && Ui.Get<TreeView>(f, "收取信息").Nodes.Cast<TreeNode>().Any(n => n.Text.Contains("等待下一次收取时间")))
+                {
+                    left = Directory.GetFiles(Ui.Maildirs + "news/cur").Length + Directory.GetFiles(Ui.Maildirs + "news/new").Length;
+                }
+                return false;
+            });
             var log = Download(main, "收_Click", "正在自动开始下一次任务！");
             Assert.Single(boxes);
             Assert.StartsWith("当前已开启自动任务，您确认要运行吗？", boxes[0]);
-            var steps = log.Where(l => l.StartsWith("「自动任务」") || l.StartsWith("   □") || l.StartsWith("正在自动")).Take(6).ToList();
+            var steps = log.Where(l => l.StartsWith("「自动任务」") || l.StartsWith("   □") || l.StartsWith("正在自动")).Take(8).ToList();
             Assert.Equal(new[] {
-                "   □ 001  Contribution with attachments", "   □ 002  新闻稿件：春节见闻", "「自动任务」 达到当前最大收取数量(没有需要删除的邮件)，正在重新登录...",
-                "   □ 003  Contribution with attachments", "「自动任务」 当前收取工作全部结束， 等待下一次收取时间...", "正在自动开始下一次任务！" },
+                "   □ 001  Plain contribution", "   □ 002  HTML contribution", "「自动任务」 达到当前最大收取数量，正在转换附件中的Word文档...0",
+                "「自动任务」 达到当前最大收取数量(当前选中的邮件已删除)，正在重新登录...",
+                "   □ 003  Contribution with attachments", "「自动任务」 达到当前最大收取数量，正在转换附件中的Word文档...4",
+                "「自动任务」 当前收取工作全部结束， 等待下一次收取时间...", "正在自动开始下一次任务！" },
                 steps.Select(l => l.StartsWith("   □") ? l.Substring(0, l.LastIndexOf("   ")) : l));
-            Assert.Contains(log, l => l.StartsWith("当前登录服务器[pop.example.test]成功，共读取到邮件 ( 4 ) 条"));
-            Assert.Equal(new[] { "Contribution with attachments 附件（01）稿件.txt", "Contribution with attachments 附件（02）story.doc",
-                "Contribution with attachments 附件（03）photo.png", "Contribution with attachments 附件（04）notes.pdf",
-                "Contribution with attachments.txt", "新闻稿件：春节见闻.txt" }, Files(folder));
+            Assert.Equal(1, left);
+            Assert.False(Ui.Get<Timer>(auto, "邮件自动运行计时").Enabled);
+            Assert.Contains("Contribution with attachments 附件（02）story.Text", Files(folder));
         });
     }
 

@@ -120,14 +120,12 @@ public class MailboxTests
     {
         Ui.Run(() =>
         {
-            var main = Ui.LoggedIn(All);
+            var main = Ui.LoggedIn(All.Concat(new[] { "qq.eml" }).ToArray());
             Lists(new[] { "HTML" }, new[] { "", "contribution" }, new[] { "Zhao Liu<ZhaoLiu@example.test>" });
             ListView list = Ui.Receive(main);
-            Assert.Equal(new[] { "Plain contribution" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[0].Text));
-            var events = Ui.Get<ListBox>(main, "事件列表").Items.Cast<object>().Select(o => o.ToString()).ToList();
-            Assert.Contains(events, e => e.StartsWith("删除完成，重新登录！"));
-            Assert.Equal(3, events.Count(e => e.Contains("删除成功！")));
-            Assert.Equal(1, main.邮件接收体.GetMessageCount());
+            Assert.Equal(new[] { "QQ contribution#2", "Plain contribution#1" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[0].Text + "#" + i.SubItems[3].Text));
+            Assert.Equal(2, main.邮件接收体.GetMessageCount());
+            Assert.All(list.Items.Cast<ListViewItem>(), i => Assert.Equal(i.SubItems[0].Text, main.邮件接收体.GetMessage(int.Parse(i.SubItems[3].Text), true).Subject));
         });
     }
 

@@ -110,6 +110,8 @@ namespace 电子邮件批量收发程序
 
         private void 邮件自动收取_FormClosed(object sender, FormClosedEventArgs e)
         {
+            // A closed dialog is not disposed, so its timer would start further cycles unseen.
+            this.邮件自动运行计时.Stop();
             Me.SYS.Pro.Kill("winword");
             GC.Collect();
 
@@ -737,6 +739,11 @@ namespace 电子邮件批量收发程序
 
                     }
                 }
+                else
+                {
+                    // An empty session ends the cycle, as the cap does.
+                    this.连续收取 = false;
+                }
                 #endregion
             }
             else
@@ -1263,42 +1270,37 @@ namespace 电子邮件批量收发程序
                 }
             }
             this.邮件收取通知.Clear();
-            // In auto mode, a true 连续收取 means the batch ended with the cycle cap not yet reached,
-            // so the next step eventually logs in again for another batch. When it is false,
-            // 当前任务已全部执行 lets the one-second timer schedule the next cycle.
+            // In auto mode, conversion and deletion follow every batch. Only the last step depends
+            // on 连续收取: a true value means the cycle cap is not yet reached, so the window logs in
+            // again for another batch. When it is false, 当前任务已全部执行 lets the one-second timer
+            // schedule the next cycle.
             if (this._开启自动任务)
             {
-                if (this.连续收取)
+                if (this._转换文本 || this._导出图片)
                 {
-                    if (this._转换文本 || this._导出图片)
+                    this.异步文档转换.RunWorkerAsync(this.文档附件);
+                    this.收取信息.Nodes.Add("「自动任务」 达到当前最大收取数量，正在转换附件中的Word文档..." + this.文档附件.Count);
+                }
+                else if (this.连续收取 || (this._收取后删除 || this._删除拒收邮件) && !(this.待删除邮件.Count < 1))
+                {
+                    if (this._收取后删除 || this._删除拒收邮件)
                     {
-                        if (!(this.文档附件.Count < 1))
+                        if (!(this.待删除邮件.Count < 1))
                         {
-                            this.异步文档转换.RunWorkerAsync(this.文档附件);
-                            this.收取信息.Nodes.Add("「自动任务」 达到当前最大收取数量，正在转换附件中的Word文档..." + this.文档附件.Count);
+                            this.异步收取删除.RunWorkerAsync(this.待删除邮件);
+                        }
+                        else
+                        {
+                            this.收取信息.Nodes.Add("「自动任务」 达到当前最大收取数量(没有需要删除的邮件)，正在重新登录...");
+                            this.LoginOut();
+                            this.Login();
                         }
                     }
                     else
                     {
-                        if (this._收取后删除 || this._删除拒收邮件)
-                        {
-                            if (!(this.待删除邮件.Count < 1))
-                            {
-                                this.异步收取删除.RunWorkerAsync(this.待删除邮件);
-                            }
-                            else
-                            {
-                                this.收取信息.Nodes.Add("「自动任务」 达到当前最大收取数量(没有需要删除的邮件)，正在重新登录...");
-                                this.LoginOut();
-                                this.Login();
-                            }
-                        }
-                        else
-                        {
-                            this.收取信息.Nodes.Add("「自动任务」 达到当前最大收取数量，正在重新登录...");
-                            this.LoginOut();
-                            this.Login();
-                        }
+                        this.收取信息.Nodes.Add("「自动任务」 达到当前最大收取数量，正在重新登录...");
+                        this.LoginOut();
+                        this.Login();
                     }
                 }
                 else
@@ -1479,7 +1481,7 @@ namespace 电子邮件批量收发程序
             this.文档附件.Clear();
             if (this._开启自动任务)
             {
-                if (this.连续收取)
+                if (this.连续收取 || (this._收取后删除 || this._删除拒收邮件) && !(this.待删除邮件.Count < 1))
                 {
                     if (this._收取后删除 || this._删除拒收邮件)
                     {

@@ -769,7 +769,8 @@ namespace 电子邮件批量收发程序
             this.显示通讯消息("删除完成，重新登录！");
             // Ending the session and logging in again gives a new session. POP3 message numbers
             // from the old session do not carry over, so the list must be rebuilt and the
-            // rejected numbers dropped.
+            // rejected numbers dropped. 邮件登录_RunWorkerCompleted rebuilds it when something was deleted.
+            this.完成登录后收取 = 拒收组.Count > 0;
             拒收组.Clear();
             this.LoginOut();
             this.Login();
