@@ -146,6 +146,30 @@ public class WindowTests
     }
 
     [Fact]
+    public void TrayMenuReceivesAndStartsTheAutomaticTask()
+    {
+        Ui.Run(() =>
+        {
+            var idle = Ui.Main();
+            string before = Ui.Get<Label>(idle, "收取结果").Text;
+            Ui.Get<ToolStripMenuItem>(idle, "收取邮件ToolStripMenuItem").PerformClick();
+            Assert.Equal(before, Ui.Get<Label>(idle, "收取结果").Text);
+            idle.Close();
+
+            var main = Ui.LoggedIn("plain.eml", "html.eml");
+            Ui.Get<ToolStripMenuItem>(main, "收取邮件ToolStripMenuItem").PerformClick();
+            Ui.Wait(() => Ui.Get<Button>(main, "收").Enabled && main.listMessages.Items.Count == 2, what: "tray receive");
+            var boxes = new List<string>();
+            Ui.Answer(f => Ui.MessageBox(f, DialogResult.OK, boxes));
+            bool auto = false;
+            Ui.Answer(f => { if (!(f is 自动收发)) { return false; } auto = Ui.Get<bool>(f, "_开启自动任务"); f.Close(); return true; });
+            Ui.Get<ToolStripMenuItem>(main, "自动运行任务ToolStripMenuItem").PerformClick();
+            Assert.StartsWith("当前已开启自动任务，您确认要运行吗？", boxes.Single());
+            Assert.True(auto);
+        });
+    }
+
+    [Fact]
     public void SiteOpensInBrowserWindowAndSmallWebView()
     {
         Ui.Run(() =>

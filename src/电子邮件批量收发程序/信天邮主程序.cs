@@ -1237,6 +1237,20 @@ namespace 电子邮件批量收发程序
             this.Close();
         }
 
+        private void 收取邮件ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (this.收.Enabled)
+            {
+                this.收_Click(sender, e);
+            }
+        }
+
+        private void 自动运行任务ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.开启自动任务.Checked = true;
+            this.收取邮件ToolStripMenuItem_Click(sender, e);
+        }
+
         private void 查看ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (this.listMessages.SelectedItems.Count >= 1)
@@ -2811,12 +2825,14 @@ namespace 电子邮件批量收发程序
             this.自动运行任务ToolStripMenuItem.Name = "自动运行任务ToolStripMenuItem";
             this.自动运行任务ToolStripMenuItem.Size = new System.Drawing.Size(142, 22);
             this.自动运行任务ToolStripMenuItem.Text = "自动运行任务";
+            this.自动运行任务ToolStripMenuItem.Click += new System.EventHandler(this.自动运行任务ToolStripMenuItem_Click);
             // 
             // 收取邮件ToolStripMenuItem
             // 
             this.收取邮件ToolStripMenuItem.Name = "收取邮件ToolStripMenuItem";
             this.收取邮件ToolStripMenuItem.Size = new System.Drawing.Size(142, 22);
             this.收取邮件ToolStripMenuItem.Text = "收取邮件";
+            this.收取邮件ToolStripMenuItem.Click += new System.EventHandler(this.收取邮件ToolStripMenuItem_Click);
             // 
             // toolStripSeparator5
             // 
