@@ -450,17 +450,40 @@ public static class Extension
     }
 
     /// <summary>
+    /// 加密要保存的密码,只有当前用户能解开
+    /// </summary>
+    public static string ToProtect(this string s)
+    {
+        return Convert.ToBase64String(System.Security.Cryptography.ProtectedData.Protect(Encoding.UTF8.GetBytes(s), null, System.Security.Cryptography.DataProtectionScope.CurrentUser));
+    }
+
+    /// <summary>
+    /// 解开 ToProtect 加密的密码;早先以明文保存的密码原样返回
+    /// </summary>
+    public static string ToUnprotect(this string s)
+    {
+        try
+        {
+            return Encoding.UTF8.GetString(System.Security.Cryptography.ProtectedData.Unprotect(Convert.FromBase64String(s), null, System.Security.Cryptography.DataProtectionScope.CurrentUser));
+        }
+        catch
+        {
+            return s;
+        }
+    }
+
+    /// <summary>
     /// 获得N位相同字符
     /// </summary>
     public static string PadStr(this string s, int N)
     {
-        // The string doubles N times, reaching length len·2^N, and then keeps N-1 chars. For
-        // example "-".PadStr(4) gives "---". N = 0 makes Left throw, and an empty s stays empty.
+        // The string doubles N times, reaching length len·2^N, and then keeps N chars. For
+        // example "-".PadStr(4) gives "----", N = 0 gives "", and an empty s stays empty.
         for (int i = 0; i < N; i++)
         {
             s = s + s;
         }
-        return Left(s, N - 1);
+        return Left(s, N);
     }
     #endregion
     #region 时间函数

@@ -141,6 +141,25 @@ public class AutoTests
     }
 
     [Fact]
+    public void AutomaticTaskWaitsOnceABatchHasReadTheWholeMailbox()
+    {
+        Ui.Run(() =>
+        {
+            var main = Ui.LoggedIn("plain.eml", "html.eml", "attach.eml");
+            Folder(main);
+            Ui.Get<CheckBox>(main, "开启自动任务").Checked = true;
+            foreach (string box in new[] { "执行后删除邮件", "转换文本", "导出图片", "收取过滤", "删除拒收邮件" }) { Ui.Get<CheckBox>(main, box).Checked = false; }
+            Ui.Get<NumericUpDown>(main, "重读间隔").Value = 10;
+            Ui.Get<NumericUpDown>(main, "收取邮件数").Value = 0;
+            Ui.Get<NumericUpDown>(main, "执行间隔值").Value = 3600;
+            Ui.Answer(f => Ui.MessageBox(f, DialogResult.OK, new List<string>()));
+            var log = Download(main, "收_Click", "「自动任务」");
+            Assert.Contains("「自动任务」 当前收取工作全部结束， 等待下一次收取时间...", log);
+            Assert.Contains("rows=3", log);
+        });
+    }
+
+    [Fact]
     public void FilteredBatchDeletesRejectedMailAndSendsReceipts()
     {
         Ui.Run(() =>

@@ -87,6 +87,8 @@ public class MailboxTests
             var boxes = new List<string>();
             Ui.Answer(f => Ui.MessageBox(f, DialogResult.Yes, boxes));
             Ui.Call(main, "删除邮箱当前邮件ToolStripMenuItem_Click", null, null);
+            list.SelectedItems.Clear();
+            list.Items[0].Selected = true;
             Ui.Wait(() => boxes.Count == 2 && list.Items.Count == 2 && Ui.Get<Button>(main, "收").Enabled, what: "delete and reload");
             Assert.Equal(new[] { "Contribution with attachments", "Plain contribution" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[0].Text));
             Assert.Equal(2, main.邮件接收体.GetMessageCount());
@@ -121,9 +123,10 @@ public class MailboxTests
         Ui.Run(() =>
         {
             var main = Ui.LoggedIn(All.Concat(new[] { "qq.eml" }).ToArray());
-            Lists(new[] { "HTML" }, new[] { "", "contribution" }, new[] { "Zhao Liu<ZhaoLiu@example.test>" });
+            Lists(new[] { "", "HTML" }, new[] { "", "contribution" }, new[] { "Zhao Liu<ZhaoLiu@example.test>" });
             ListView list = Ui.Receive(main);
             Assert.Equal(new[] { "QQ contribution#2", "Plain contribution#1" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[0].Text + "#" + i.SubItems[3].Text));
+            Assert.Equal(System.DateTimeOffset.Parse("Sat, 12 Dec 2026 14:00:00 +0000").LocalDateTime.ToString("yyyy-MM-dd HH:mm:ss"), list.Items[0].SubItems[2].Text);
             Assert.Equal(2, main.邮件接收体.GetMessageCount());
             Assert.All(list.Items.Cast<ListViewItem>(), i => Assert.Equal(i.SubItems[0].Text, main.邮件接收体.GetMessage(int.Parse(i.SubItems[3].Text), true).Subject));
         });
@@ -150,6 +153,50 @@ public class MailboxTests
             Assert.Equal(new[] { "Zhang San<zhang@example.test>" }, ((System.Collections.ArrayList)saved["拒收"]).Cast<string>());
             list = Ui.Receive(main);
             Assert.Equal(new[] { "Contribution with attachments", "新闻稿件：春节见闻" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[0].Text));
+
+            // Deleting rejected mail now removes only what this receive rejected, not the HTML
+            // message that earlier receives left out.
+            Ui.Globals.GetField("不含").SetValue(null, new System.Collections.ArrayList());
+            Ui.Get<CheckBox>(main, "删除拒收邮件").Checked = true;
+            list = Ui.Receive(main);
+            Assert.Equal(new[] { "Contribution with attachments", "新闻稿件：春节见闻", "HTML contribution" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[0].Text));
+            Assert.Equal(3, main.邮件接收体.GetMessageCount());
+        });
+    }
+
+    /// <summary>Main window set to log in to news@example.test through the given local port.</summary>
+    static 信天邮主程序 MainAt(System.Net.Sockets.TcpListener port)
+    {
+        var main = Ui.Main();
+        Ui.Get<TextBox>(main, "电子邮件").Text = "news@example.test";
+        Ui.Get<TextBox>(main, "邮件密码").Text = "news123";
+        Ui.Get<TextBox>(main, "邮件服务").Text = "127.0.0.1";
+        Ui.Get<NumericUpDown>(main, "通讯端口").Value = ((System.Net.IPEndPoint)port.LocalEndpoint).Port;
+        return main;
+    }
+
+    [Fact]
+    public void SlowServerLogsInAtTheFirstAttempt()
+    {
+        Ui.Run(() =>
+        {
+            Ui.Mailbox(All);
+            var proxy = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            proxy.Start();
+            new System.Threading.Thread(() =>
+            {
+                var client = proxy.AcceptTcpClient();
+                System.Threading.Thread.Sleep(2500);
+                var server = new System.Net.Sockets.TcpClient("127.0.0.1", 110);
+                client.GetStream().CopyToAsync(server.GetStream());
+                server.GetStream().CopyTo(client.GetStream());
+            }) { IsBackground = true }.Start();
+            var main = MainAt(proxy);
+            Ui.Click(main, "login");
+            Ui.Wait(() => !Ui.Get<System.ComponentModel.BackgroundWorker>(main, "异步邮件登录").IsBusy, what: "slow login");
+            Assert.StartsWith("当前成功读取到邮件 ( 4 ) 条", Ui.Get<Label>(main, "txtTotalMessages").Text);
+            Assert.Equal("断开登录", Ui.Get<Button>(main, "login").Text);
+            proxy.Stop();
         });
     }
 
@@ -160,11 +207,7 @@ public class MailboxTests
         {
             var silent = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
             silent.Start();
-            var main = Ui.Main();
-            Ui.Get<TextBox>(main, "电子邮件").Text = "news@example.test";
-            Ui.Get<TextBox>(main, "邮件密码").Text = "news123";
-            Ui.Get<TextBox>(main, "邮件服务").Text = "127.0.0.1";
-            Ui.Get<NumericUpDown>(main, "通讯端口").Value = ((System.Net.IPEndPoint)silent.LocalEndpoint).Port;
+            var main = MainAt(silent);
             Ui.Click(main, "login");
             Ui.Pump(300);
             Assert.True(Ui.Get<Button>(main, "取消验证").Enabled);

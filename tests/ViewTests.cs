@@ -48,6 +48,11 @@ public class ViewTests
                 else { Assert.StartsWith(expected[i], preview.Text); }
             }
 
+            // A second attachment picked while the first is still opening is shown once it can be.
+            tree.SelectedNode = tree.Nodes[3];
+            tree.SelectedNode = tree.Nodes[0];
+            Ui.Wait(() => preview.Text.StartsWith(expected[0]) && !Ui.Get<System.ComponentModel.BackgroundWorker>(viewer, "邮件附件收取").IsBusy, what: "second preview");
+
             string folder = Path.Combine(Ui.Data, "saved");
             Directory.CreateDirectory(folder);
             Ui.Answer(f =>

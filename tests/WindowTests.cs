@@ -89,6 +89,7 @@ public class WindowTests
                 Assert.Contains("来稿已收到，谢谢。", reply.HtmlBody);
                 Assert.Equal("回复附件.txt", reply.Attachments.OfType<MimeKit.MimePart>().Single().FileName);
             }
+            using (new FileStream(attachment, FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
         });
     }
 
@@ -132,6 +133,7 @@ public class WindowTests
             Assert.Contains("程序开发：示例报社", boxes.Single());
             Ui.Call(main, "退出退出ToolStripMenuItem_Click", null, null);
             Assert.True(main.IsDisposed || !main.Visible);
+            Assert.DoesNotContain("news123", File.ReadAllText(Ui.Data + "/Bradavan.Mail/Config.sys"));
 
             var again = Ui.Main();
             Assert.Equal(folder, again.保存位置.Text);

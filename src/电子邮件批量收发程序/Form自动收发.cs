@@ -157,7 +157,7 @@ namespace 电子邮件批量收发程序
             {
 
                 this._电子邮件 = hs["电子邮件"].ParseString();
-                this._邮件密码 = hs["邮件密码"].ParseString();
+                this._邮件密码 = hs["邮件密码"].ParseString().ToUnprotect();
                 this._保存位置 = hs["保存位置"].ParseString();
                 this._邮件服务 = hs["邮件服务"].ParseString();
                 this._通讯端口 = hs["通讯端口"].ParseString().ToInt();
@@ -322,7 +322,7 @@ namespace 电子邮件批量收发程序
                 //将Word文件的图片移出到当前目录
                 string dir = doc.Substring(0, doc.LastIndexOf("\\"));
                 string st = doc.Substring(dir.Length + 1);
-                st = st.Substring(0, st.Length - 6);
+                st = st.Substring(0, st.Length - 4);
                 try
                 {
                     DirectoryInfo dirInfo = new DirectoryInfo(files);
@@ -435,20 +435,22 @@ namespace 电子邮件批量收发程序
         }
         private void Doc转文本(string WordFilePath, bool 转文本, bool 导出图片)
         {
+            Microsoft.Office.Interop.Word.Application app = null;
+            Microsoft.Office.Interop.Word.Document doc = null;
+            Object o_missing = System.Reflection.Missing.Value;
             try
             {
-                Microsoft.Office.Interop.Word.Application app = new Microsoft.Office.Interop.Word.ApplicationClass();
+                app = new Microsoft.Office.Interop.Word.ApplicationClass();
                 Object oFilePath = WordFilePath;
                 // The output names replace the last three characters of the path. "a.doc" gives
                 // "a.Html" here and "a.Text" for the text export.
                 string HtmlFilePath = WordFilePath.Substring(0, WordFilePath.Length - 3) + "Html";
                 Object oHtmlFilePath = HtmlFilePath;
 
-                Object o_missing = System.Reflection.Missing.Value;
                 Object o_true = true;
                 // The third argument of Documents.Open is ReadOnly, so the source file is opened
                 // read-only.
-                Microsoft.Office.Interop.Word.Document doc = app.Documents.Open(ref oFilePath, ref o_missing, ref o_true, ref o_missing, ref o_missing,
+                doc = app.Documents.Open(ref oFilePath, ref o_missing, ref o_true, ref o_missing, ref o_missing,
                  ref o_missing, ref o_missing, ref o_missing, ref o_missing, ref o_missing, ref o_missing, ref o_missing, ref o_missing,
                  ref o_missing, ref o_missing, ref o_missing);
                 Object oWdSaveFormatHTML;
@@ -474,13 +476,21 @@ namespace 电子邮件批量收发程序
                     ref o_missing, ref o_missing, ref o_missing, ref o_missing, ref o_missing, ref o_missing, ref o_missing,
                     ref o_missing, ref o_missing, ref o_missing, ref o_missing, ref o_missing);
                 }
-                // Close and Quit run only when no exception occurred earlier in the try.
                 doc.Close(ref o_missing, ref o_missing, ref o_missing);
                 app.Quit(ref o_missing, ref o_missing, ref o_missing);
 
             }
             catch
             {
+                // A document that failed to open or save still closes, and its Word quits.
+                try
+                {
+                    if (doc != null) { doc.Close(ref o_missing, ref o_missing, ref o_missing); }
+                    if (app != null) { app.Quit(ref o_missing, ref o_missing, ref o_missing); }
+                }
+                catch
+                {
+                }
             }
         }
 
@@ -738,6 +748,12 @@ namespace 电子邮件批量收发程序
                         }
 
                     }
+                    // A batch that read down to the oldest message leaves nothing new for another
+                    // login, so it ends the cycle as the cap does.
+                    if (已被读取的邮件数 >= messageCount)
+                    {
+                        this.连续收取 = false;
+                    }
                 }
                 else
                 {
@@ -836,7 +852,7 @@ namespace 电子邮件批量收发程序
                         this.邮件发件人 = message.From + " <" + message.FromEmail + ">";
 
 
-                        string SendTime = message.Date.ToDateTime().ToString("yyyy-MM-dd hh mm ss");
+                        string SendTime = message.Date.ToDateTime().ToString("yyyy-MM-dd HH mm ss");
                         bool TF过滤收取 = true;
                         #region 过滤部分
                         if (this._收取过滤)
@@ -848,9 +864,10 @@ namespace 电子邮件批量收发程序
                             {
                                 for (int j = 0; j < dalmelia.不含.Count; j++)
                                 {
-                                    // String.IndexOf("") returns 0, so an empty 不含 entry drops
-                                    // every message.
-                                    if (TmailTopicExx.IndexOf(dalmelia.不含[j].ParseString().ToLower()) >= 0)
+                                    // String.IndexOf("") returns 0, so an empty 不含 entry is
+                                    // skipped; it would drop every message.
+                                    string strBh = dalmelia.不含[j].ParseString().ToLower();
+                                    if (strBh != "" && TmailTopicExx.IndexOf(strBh) >= 0)
                                     {
                                         TF过滤收取 = false;
                                         //此类被拦截
@@ -1198,7 +1215,7 @@ namespace 电子邮件批量收发程序
                             string[] items = {
  							                            邮件标题,
  							                            this.邮件发件人,
- 							                            DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss:"),已收附件总数.ToString()};
+ 							                            DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss:"),已收附件总数.ToString()};
                             int n = this.listMessages.Items.Count;
                             this.listMessages.Items.Insert(n, new ListViewItem(items));
                             try

@@ -657,7 +657,7 @@ namespace 电子邮件批量收发程序
             // 
             // 保存对话
             // 
-            this.保存对话.DefaultExt = "*.jpg|*.jpeg";
+            this.保存对话.DefaultExt = "jpg";
             this.保存对话.Title = "保存邮件附件";
             // 
             // 邮件附件收取

@@ -23,6 +23,7 @@ namespace 电子邮件批量收发程序
         string _邮件服务 = "";
         int _通讯端口 = 25;
         bool _转换文本 = false;
+        bool _导出图片 = false;
         bool _收取后删除 = false;
         bool _收取后回执 = false;
         bool _收取过滤 = false;
@@ -61,14 +62,14 @@ namespace 电子邮件批量收发程序
             if (objT != null)
             {
                 _电子邮件 = objT["电子邮件"].ParseString();
-                _邮件密码 = objT["邮件密码"].ParseString();
+                _邮件密码 = objT["邮件密码"].ParseString().ToUnprotect();
 
                 _保存位置 = objT["保存位置"].ParseString();
                 _邮件服务 = objT["邮件服务"].ParseString();
                 _通讯端口 = objT["通讯端口"].ParseString().ToInt();
 
                 _转换文本 = objT["转换文本"].ParseString().ToBool();
-                _转换文本 = objT["_导出图片"].ParseString().ToBool();
+                _导出图片 = objT["导出图片"].ParseString().ToBool();
 
                 _收取后回执 = objT["收取后回执"].ParseString().ToBool();
                 _收取后删除 = objT["执行后删除邮件"].ParseString().ToBool();
@@ -472,6 +473,7 @@ namespace 电子邮件批量收发程序
                 mSt.Add("消息", "正在打开...");
 
                 var an = e.Argument as Email.MIMEParser.Attachment;
+                e.Result = an;
 
                 bw.ReportProgress(5, mSt);
                 if (an != null)
@@ -529,7 +531,7 @@ namespace 电子邮件批量收发程序
         }
         private string 读取文件(string 文件)
         {
-            string fileExt = 文件.Substring(文件.LastIndexOf(".") + 1);
+            string fileExt = 文件.Substring(文件.LastIndexOf(".") + 1).ToLower();
             switch (fileExt)
             {
                 case "text":
@@ -578,6 +580,8 @@ namespace 电子邮件批量收发程序
         {
             进度.Value = 0;
             进度.Visible = false;
+            // An attachment selected while another was being opened is opened now.
+            if (e.Error == null && 附件.SelectedNode != null && 附件.SelectedNode.Tag != e.Result) { 附件_AfterSelect(null, null); }
         }
 
         private void 下载选中附件ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -663,11 +667,12 @@ namespace 电子邮件批量收发程序
             }
             try
             {
-                var sw = new StreamWriter(fileSave);
-                sw.WriteLine(tmp);
-                sw.Close();
+                using (var sw = new StreamWriter(fileSave))
+                {
+                    sw.WriteLine(tmp);
+                }
             }
-            catch { }
+            catch { MessageBox.Show("邮件正文保存失败！"); }
 
             for (int i = 0; i < this.附件.Nodes.Count; i++)
             {
@@ -681,6 +686,7 @@ namespace 电子邮件批量收发程序
                         bool FlagIfSave;
                         if (flag) { FlagIfSave = 当前电子邮件.SaveAttachment(an, savePL + "[" + rnd + "]" + fileExt); }
                         else { FlagIfSave = 当前电子邮件.SaveAttachment(an, savePL + fileExt); }
+                        if (!FlagIfSave) { MessageBox.Show("附件（" + fileExt + "）保存失败！"); }
                     }
                 }
             }
@@ -743,11 +749,12 @@ namespace 电子邮件批量收发程序
             string tmp = 原文本.GetString().ToText();
             try
             {
-                var sw = new StreamWriter(保存对话.FileName);
-                sw.WriteLine(tmp);
-                sw.Close();
+                using (var sw = new StreamWriter(保存对话.FileName))
+                {
+                    sw.WriteLine(tmp);
+                }
             }
-            catch { }
+            catch { MessageBox.Show("邮件正文保存失败！"); }
         }
 
         private void 复制纯文本ToolStripMenuItem_Click(object sender, EventArgs e)

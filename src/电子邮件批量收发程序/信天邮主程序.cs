@@ -157,7 +157,7 @@ namespace 电子邮件批量收发程序
         {
             Hashtable cnf = new Hashtable();
             cnf.Add("电子邮件", this.电子邮件.Text);
-            cnf.Add("邮件密码", this.邮件密码.Text);
+            cnf.Add("邮件密码", Extension.ToProtect(this.邮件密码.Text));
             cnf.Add("通讯端口", this.通讯端口.Value);
          
             cnf.Add("重读间隔", this.重读间隔.Value);
@@ -218,7 +218,7 @@ namespace 电子邮件批量收发程序
                  // Setting 电子邮件 raises its TextChanged, which overwrites 邮件服务 with "pop." plus the
                  // domain. Loading 邮件服务 afterwards keeps the saved server.
                  this.电子邮件.Text = Extension.ParseString(d["电子邮件"]);
-                 this.邮件密码.Text = Extension.ParseString(d["邮件密码"]);
+                 this.邮件密码.Text = Extension.ToUnprotect(Extension.ParseString(d["邮件密码"]));
                  this.保存位置.Text = Extension.ParseString(d["保存位置"]);
                  this.邮件服务.Text = Extension.ParseString(d["邮件服务"]);
                  this.通讯端口.Value = Extension.ToInt(Extension.ParseString(d["通讯端口"]));
@@ -458,6 +458,8 @@ namespace 电子邮件批量收发程序
 			{
 			
             this.完成登录后收取 = false;
+            // Rejected numbers belong to the receive that found them.
+            this.拒收组.Clear();
             this.listMessages.Items.Clear();
             this.事件列表.Items.Clear();
             this.进度.Visible = true;
@@ -553,7 +555,7 @@ namespace 电子邮件批量收发程序
                 try
                 {
                     // If the Date header cannot be parsed, the raw header text is shown instead.
-                    dataTimeStr = System.DateTime.Parse(m.Date).ToString("yyyy-MM-dd hh:mm:ss");
+                    dataTimeStr = System.DateTime.Parse(m.Date).ToString("yyyy-MM-dd HH:mm:ss");
                 }
                 catch
                 {
@@ -579,10 +581,10 @@ namespace 电子邮件批量收发程序
                     {
                         for (int x = 0; x < dalmelia.不含.Count; x++)
                         {
-                            // Unlike the 必含 loop, empty entries are not skipped here. IndexOf with
-                            // an empty string returns 0, so an empty 不含 entry rejects every
-                            // subject.
-                            if (subject.IndexOf(Extension.ParseString(dalmelia.不含[x]).ToLower()) >= 0)
+                            // As in the 必含 loop, empty entries are skipped: IndexOf with an empty
+                            // string returns 0 and would reject every subject.
+                            string s = Extension.ParseString(dalmelia.不含[x]).ToLower();
+                            if (s != "" && subject.IndexOf(s) >= 0)
                             {
                                 add_ok = false;
                                 break;
@@ -925,11 +927,12 @@ namespace 电子邮件批量收发程序
                 // This shows the Seconds and Milliseconds components of the elapsed time, not the
                 // totals. Example: 2.05 s shows as "  2:050".
                 this.txtTotalMessages.Text = "当前运行了 + " + (计时结束 - 计时开始).Seconds.ToString().PadLeft(3, ' ') + ":" + (计时结束 - 计时开始).Milliseconds.ToString().PadLeft(3, '0');
-                // A login still running 1.5 seconds after 计时开始 is abandoned. 计时开始 is set in
-                // login_Click.
-                if ((this.计时结束 - this.计时开始).TotalSeconds >= 1.5)
+                // A login still running 1.5 minutes after 计时开始 is abandoned, and its retries
+                // with it. 计时开始 is set in login_Click.
+                if ((this.计时结束 - this.计时开始).TotalMinutes >= 1.5)
                 {
                     this.计时器.Stop();
+                    this.异步邮件登录.CancelAsync();
                     this.收.Enabled = false;
                     this.txtTotalMessages.Text = "当前配置不能连接! ";
                     this.显示通讯消息("当前配置不能连接! ");
@@ -1335,8 +1338,8 @@ namespace 电子邮件批量收发程序
             {
                 this.选定的邮件.Clear();
             }
-            // 选定的邮件 is a copy of the selection, refreshed on every change. The delete worker reads
-            // this copy instead of listMessages.SelectedItems.
+            // 选定的邮件 is a copy of the selection, refreshed on every change. The delete worker is
+            // handed a copy of it instead of listMessages.SelectedItems.
             this.选定的邮件.AddRange(this.listMessages.SelectedItems);
         }
 
@@ -1352,7 +1355,8 @@ namespace 电子邮件批量收发程序
 
                 this.邮件处理进度.Visible = true;
                 this.BegTime = System.DateTime.Now;
-                this.异步邮件删除.RunWorkerAsync();
+                // The worker gets its own copy: a change of selection refreshes 选定的邮件.
+                this.异步邮件删除.RunWorkerAsync(new ArrayList(this.选定的邮件));
             }
         }
 
@@ -1394,11 +1398,13 @@ namespace 电子邮件批量收发程序
         {
            
             System.ComponentModel.BackgroundWorker h = (System.ComponentModel.BackgroundWorker)sender;
+            ArrayList 删除的邮件 = e.Argument as ArrayList;
+            e.Result = 删除的邮件;
             if (!h.CancellationPending)
             {
-                for (int i = 0; i < this.选定的邮件.Count; i++)
+                for (int i = 0; i < 删除的邮件.Count; i++)
                 {
-                    ListViewItem list = (this.选定的邮件[i] as ListViewItem);
+                    ListViewItem list = (删除的邮件[i] as ListViewItem);
                     // SubItems[3] is the zero-width 序号 column, which carries the POP3 message
                     // number for the row.
                     int description = Extension.ToInt(list.SubItems[3].Text);
@@ -1430,12 +1436,10 @@ namespace 电子邮件批量收发程序
 
         private void 异步邮件删除_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            // Rows are removed from the last selected one backwards. Each Remove shrinks
-            // SelectedItems, and going in reverse keeps the remaining lower indexes valid. This
-            // assumes the selection still has 待处理邮件总数 items.
+            // The rows removed are the ones the worker was given, whatever is selected now.
             for (int i = this.待处理邮件总数 - 1; i >= 0; i--)
             {
-                this.listMessages.SelectedItems[i].Remove();
+                ((e.Result as ArrayList)[i] as ListViewItem).Remove();
             }
             this.收.Enabled = false;
             this.邮件处理进度.Value = 0;
@@ -1544,6 +1548,7 @@ namespace 电子邮件批量收发程序
             {
                 保存位置.Text =
                   Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+                打开文件.SelectedPath = this.保存位置.Text;
             }
             else
             {
@@ -1551,7 +1556,8 @@ namespace 电子邮件批量收发程序
             }
             打开文件.ShowDialog();
            
-            // The text box takes SelectedPath whatever the dialog result.
+            // The text box takes SelectedPath whatever the dialog result; a cancel leaves the path
+            // the dialog was opened with.
             this.保存位置.Text = 打开文件.SelectedPath;
         }
 

@@ -25,7 +25,7 @@ namespace 电子邮件批量收发程序
             if (cnf != null)
             {
                 _电子邮件 = cnf["电子邮件"].ParseString();
-                _邮件密码 = cnf["邮件密码"].ParseString();
+                _邮件密码 = cnf["邮件密码"].ParseString().ToUnprotect();
                 ArrayList 待回复的邮件 = cnf["待回复的邮件"] as ArrayList;
                 if (待回复的邮件 != null)
                 {

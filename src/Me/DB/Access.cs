@@ -60,7 +60,7 @@ namespace Me.DB
                 case "System.Binary":
                     return OleDbType.Binary;
                 case "System.Byte":
-                    return OleDbType.Binary;
+                    return OleDbType.UnsignedTinyInt;
                 case "System.Byte[]":
                     return OleDbType.LongVarBinary;
                 case "System.Currency":
@@ -288,7 +288,7 @@ namespace Me.DB
             {
                 try
                 {
-                    rdrYx.Close();
+                    if (rdrYx != null) { rdrYx.Close(); }
                     CloseConn();
                 }
                 catch { }
@@ -410,10 +410,9 @@ namespace Me.DB
         public static object ValueOfDataSet(string sqlstr)
         {
             DataSet ds = DataSet(sqlstr);
-            if (ds != null)
+            if (ds != null && ds.Tables[0].Rows.Count > 0)
             {
-                // Null comes back only when the query fails. A query that returns no rows throws
-                // IndexOutOfRangeException here.
+                // Null comes back when the query fails or returns no rows.
                 return ds.Tables[0].Rows[0][0];
             }
             else { return null; }
@@ -426,10 +425,9 @@ namespace Me.DB
         public static object ValueOfDataTable(string sqlstr)
         {
             DataTable dt = DataTable(sqlstr);
-            if (dt != null)
+            if (dt != null && dt.Rows.Count > 0)
             {
-                // Null comes back only when the query fails. An empty result throws
-                // IndexOutOfRangeException here.
+                // Null comes back when the query fails or returns no rows.
                 return dt.Rows[0][0];
             }
             else { return null; }
@@ -651,9 +649,10 @@ namespace Me.DB
 
 
 
-            // Keys {a, b} give "INSERT INTO T (a,b) VALUES (@a,@b) " with Where appended. Tab and
+            // Keys {a, b} give "INSERT INTO T (a,b) VALUES (@a,@b) ", or with a condition
+            // "INSERT INTO T (a,b) SELECT @a,@b Where ...", since only a select can carry one. Tab and
             // the keys go into the text as they are, so they must be valid table and column names.
-            Sql = "INSERT INTO " + Tab + " (" + field + ") VALUES (" + val + ") " + Where;
+            Sql = "INSERT INTO " + Tab + " (" + field + ") " + (Where.Trim() == "" ? "VALUES (" + val + ") " : "SELECT " + val + " ") + Where;
             // OpenConn is outside the try, so a failed open throws to the caller rather than
             // returning false.
             OpenConn();
@@ -990,9 +989,9 @@ namespace Me.DB
 
                             try
                             {
-                                // The file name is the text after the last backslash. With no
-                                // backslash, LastIndexOf gives -1, so the whole path is used.
-                                string filename = file.Substring(file.LastIndexOf("\\") + 1);   //获取表情文件原始文件名
+                                // The file name is the text after the last backslash or slash. With
+                                // neither, LastIndexOfAny gives -1, so the whole path is used.
+                                string filename = file.Substring(file.LastIndexOfAny(new char[] { '\\', '/' }) + 1);   //获取表情文件原始文件名
 
                                 // The comparison ignores case and surrounding spaces, and a file
                                 // already at its target is left alone.
@@ -1026,7 +1025,7 @@ namespace Me.DB
 
                                 try
                                 {
-                                    string filename = file.Substring(file.LastIndexOf("\\") + 1);   //获取表情文件原始文件名
+                                    string filename = file.Substring(file.LastIndexOfAny(new char[] { '\\', '/' }) + 1);   //获取表情文件原始文件名
 
                                     if (file.Trim().ToLower() != (todir + filename).Trim().ToLower())  //限定存盘路径+原始文件名和原始路径相同
                                     {

@@ -29,7 +29,7 @@ namespace Me.DB
 				case "System.DateTimeOffset": return System.Data.OleDb.OleDbType.DBTimeStamp;
 				case "System.Time": return System.Data.OleDb.OleDbType.Date;
 				case "System.Binary": return System.Data.OleDb.OleDbType.Binary;
-				case "System.Byte": return System.Data.OleDb.OleDbType.Binary;
+				case "System.Byte": return System.Data.OleDb.OleDbType.UnsignedTinyInt;
 				case "System.Byte[]": return System.Data.OleDb.OleDbType.LongVarBinary;
 				case "System.Currency": return System.Data.OleDb.OleDbType.Currency;
 				case "System.Date": return System.Data.OleDb.OleDbType.Date;
@@ -179,7 +179,7 @@ namespace Me.DB
 				int k = comm.ExecuteNonQuery();
 			}
 			catch (Exception e)
-			{ }
+			{ MessageBox.Show(e.Message); }
 			finally
 			{ CloseConn(); }
 		}

@@ -20,7 +20,7 @@ namespace Me.DB
 			BinaryFormatter bf = new BinaryFormatter();
 			MemoryStream ms = new MemoryStream();
 			bf.Serialize(ms, obj);
-			byte[] bt = ms.GetBuffer();//将文本的内容转为byte
+			byte[] bt = ms.ToArray();//将文本的内容转为byte
 			ms.Close();
 			ms.Dispose();
 			return bt;
@@ -129,7 +129,7 @@ namespace Me.DB
 			{
 				strResult += " " + bText[nIndex].ToString();
 			}
-			return strResult.Substring(1);
+			return strResult.TrimStart(' ');
 		}
 		/// <summary>
 		/// 将原始编码格式的二进制表示转换为文本格式的二进制表示 2012年1月13日 17:04:58
@@ -219,7 +219,7 @@ namespace Me.DB
 		/// <returns></returns>
 		public static byte[] toBinarys(Object request)
 		{
-			return SerializeBinary(request).GetBuffer();
+			return SerializeBinary(request).ToArray();
 		}
 		/// <summary>
 		/// 字节流转换为对象

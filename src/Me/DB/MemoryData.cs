@@ -147,7 +147,7 @@ namespace Me.DB
                 Columns_Begin = nColumns;
             }
 
-            int nFieldsAdd = nColumns - Columns_Begin;
+            int nFieldsAdd = Columns_End - Columns_Begin;
             for (int i = 0; i < nFieldsAdd; i++)
             {
                 DataColumn column = new DataColumn();
@@ -496,8 +496,8 @@ namespace Me.DB
         {
             DataTable datatable = new DataTable();
             int nLength = Arr.Length;
-            //创建字段
-            for (int i = 0; i < nLength; i++)
+            //创建字段(只有第一列)
+            for (int i = 0; i < 1; i++)
             {
                 DataColumn column = new DataColumn();
                 datatable.Columns.Add(column);
@@ -673,7 +673,7 @@ namespace Me.DB
                     ArrList.RemoveAt(a);
                 }
             }
-            object[] newArr = (object[])ArrList.ToArray(typeof(string));
+            object[] newArr = ArrList.ToArray();
             return newArr;
         }
 
@@ -809,14 +809,15 @@ namespace Me.DB
         {
             int nRows = Arr.GetUpperBound(0) + 1;
             int nFields = Arr.GetUpperBound(1) + 1;
+            int[,] Arr2 = new int[nRows, nFields];
             for (int i = 0; i < nRows; i++)
             {
                 for (int j = 0; j < nFields; j++)
                 {
-                    Arr[i, j] = Quan(QuanTable, Arr[i, j]);
+                    Arr2[i, j] = Quan(QuanTable, Arr[i, j]);
                 }
             }
-            return Arr;
+            return Arr2;
         }
 
         /// <summary>
@@ -835,7 +836,7 @@ namespace Me.DB
             for (int i = 0; i < ThisStrArr.Length; i++)
             {
                 string strLine = r.Match(ThisStrArr[i].ToString()).ToString();
-                if (!(ToArrList.LastIndexOf(strLine) >= 0))
+                if (r.IsMatch(ThisStrArr[i].ToString()) && !(ToArrList.LastIndexOf(strLine) >= 0))
                 {
                     ToArrList.Add(strLine);
                 }
@@ -893,7 +894,7 @@ namespace Me.DB
             for (int i = 0; i < ThisArrList.Count; i++)
             {
                 string strLine = r.Match(ThisArrList[i].ToString()).ToString();
-                if (!(ToArrList.LastIndexOf(strLine) >= 0))
+                if (r.IsMatch(ThisArrList[i].ToString()) && !(ToArrList.LastIndexOf(strLine) >= 0))
                 {
                     ToArrList.Add(strLine);
                 }

@@ -22,7 +22,7 @@ namespace Me.DB
             {
                 case "System.String": if (obj.ToString().Length > 255) { return System.Data.OleDb.OleDbType.LongVarChar; } else { return System.Data.OleDb.OleDbType.VarChar; }
                 case "System.Int16": return System.Data.OleDb.OleDbType.SmallInt;
-                case "System.Int32": return System.Data.OleDb.OleDbType.Single;
+                case "System.Int32": return System.Data.OleDb.OleDbType.Integer;
                 case "System.Single": return System.Data.OleDb.OleDbType.Single;
                 case "System.Double": return System.Data.OleDb.OleDbType.Double;
                 case "System.Boolean": return System.Data.OleDb.OleDbType.Boolean;
@@ -32,7 +32,7 @@ namespace Me.DB
                 case "System.DateTimeOffset": return System.Data.OleDb.OleDbType.DBTimeStamp;
                 case "System.Time": return System.Data.OleDb.OleDbType.Date;
                 case "System.Binary": return System.Data.OleDb.OleDbType.Binary;
-                case "System.Byte": return System.Data.OleDb.OleDbType.Binary;
+                case "System.Byte": return System.Data.OleDb.OleDbType.UnsignedTinyInt;
                 case "System.Byte[]": return System.Data.OleDb.OleDbType.LongVarBinary;
                 case "System.Currency": return System.Data.OleDb.OleDbType.Currency;
                 case "System.Date": return System.Data.OleDb.OleDbType.Date;
@@ -156,7 +156,7 @@ namespace Me.DB
             catch
             {
                 try
-                { dr.Close(); CloseConn(); }
+                { if (dr != null) { dr.Close(); } CloseConn(); }
                 catch { }
             }
             return dr;
@@ -256,7 +256,7 @@ namespace Me.DB
         public static object ValueOfDataSet(string sqlstr)
         {
             DataSet ds = DataSet(sqlstr);
-            if (ds != null)
+            if (ds != null && ds.Tables[0].Rows.Count > 0)
             {
                 return ds.Tables[0].Rows[0][0];
             }
@@ -268,7 +268,7 @@ namespace Me.DB
         public static object ValueOfDataTable(string sqlstr)
         {
             DataTable ds = DataTable(sqlstr);
-            if (ds != null)
+            if (ds != null && ds.Rows.Count > 0)
             {
                 return ds.Rows[0][0];
             }
@@ -382,7 +382,8 @@ namespace Me.DB
             }
             strKeys = strKeys.Substring(0, strKeys.Length - 1);
             strValues = strValues.Substring(0, strValues.Length - 1);
-            strSql = string.Format("insert  into " + Tab + " (" + strKeys + ") values (" + strValues + ") " + Where + "");
+            // With a condition the values are selected, since only a select can carry a where clause.
+            strSql = string.Format("insert  into " + Tab + " (" + strKeys + ") " + (Where.Trim().Equals("") ? "values (" + strValues + ") " : "select " + strValues + " ") + Where + "");
             OpenConn();
             comm.Parameters.Clear();
             try

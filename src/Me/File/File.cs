@@ -39,10 +39,11 @@ namespace Me.File
             {
                 try
                 {
-                    FileStream Fs = new FileStream(FilePath, FileMode.Create);
-                    BinaryFormatter binFormat = new BinaryFormatter();
-                    binFormat.Serialize(Fs, obj);
-                    Fs.Close();
+                    using (FileStream Fs = new FileStream(FilePath, FileMode.Create))
+                    {
+                        BinaryFormatter binFormat = new BinaryFormatter();
+                        binFormat.Serialize(Fs, obj);
+                    }
                 }
                 catch
                 {
@@ -51,14 +52,16 @@ namespace Me.File
             }
             else
             {
-                string FilePath1 = FilePath.Substring(0, FilePath.LastIndexOf("\\"));
-                Directory.CreateDirectory(FilePath1);
+                // A bare file name has no folder to create.
+                int FolderEnd = FilePath.LastIndexOf("\\");
+                if (FolderEnd > 0) { Directory.CreateDirectory(FilePath.Substring(0, FolderEnd)); }
                 try
                 {
-                    FileStream Fs = new FileStream(FilePath, FileMode.Create);
-                    BinaryFormatter binFormat = new BinaryFormatter();
-                    binFormat.Serialize(Fs, obj);
-                    Fs.Close();
+                    using (FileStream Fs = new FileStream(FilePath, FileMode.Create))
+                    {
+                        BinaryFormatter binFormat = new BinaryFormatter();
+                        binFormat.Serialize(Fs, obj);
+                    }
                 }
                 catch
                 {
@@ -79,11 +82,13 @@ namespace Me.File
             {
                 try
                 {
-                    FileStream Fs = new FileStream(FilePath, FileMode.Open, FileAccess.Read, FileShare.Read);
-                    BinaryFormatter binFormat = new BinaryFormatter();
-                    object obj = binFormat.Deserialize(Fs);
-                    Fs.Close();
-                    return obj;
+                    using (FileStream Fs = new FileStream(FilePath, FileMode.Open, FileAccess.Read, FileShare.Read))
+                    {
+                        BinaryFormatter binFormat = new BinaryFormatter();
+                        // Only the settings types that FileSerialize stores are read back.
+                        binFormat.Binder = new SettingsBinder();
+                        return binFormat.Deserialize(Fs);
+                    }
                 }
                 catch
                 {
@@ -93,6 +98,23 @@ namespace Me.File
             else
             {
                 return null;
+            }
+        }
+
+        /// <summary>
+        /// 反序列化只接受设置文件保存的类型(Hashtable、ArrayList 与简单值),其他类型一律拒绝
+        /// </summary>
+        private class SettingsBinder : System.Runtime.Serialization.SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName);
+                if (type == typeof(Hashtable) || type == typeof(ArrayList) || type == typeof(object[]) || type == typeof(string)
+                    || type == typeof(decimal) || type == typeof(DateTime) || (type != null && type.IsPrimitive))
+                {
+                    return type;
+                }
+                throw new System.Runtime.Serialization.SerializationException(typeName);
             }
         }
     }
@@ -326,9 +348,12 @@ namespace Me.File
         ///<Exp detail="剑系统指定文件夹返回一个ArrayList,ArrayList包含了给定文件夹下边的所有子文件夹列表"></Exp>
         public static ArrayList Dir(string thePath)
         {
-            Clear();
-            getDir(thePath);
-            return Flist;
+            lock (Flist)
+            {
+                Clear();
+                getDir(thePath);
+                return new ArrayList(Flist);
+            }
         }
         /// <summary>
         /// 返回一个ArrayList。
@@ -336,9 +361,12 @@ namespace Me.File
         ///<Exp detail="剑系统指定文件夹返回一个ArrayList,ArrayList包含了给定文件夹下边的所有子文件夹列表,跳过exceptDir中指定的文件夹"></Exp>
         public static ArrayList Dir(string thePath,ArrayList exceptDir)
         {
-            Clear();
-            getDir(thePath,exceptDir);
-            return Flist;
+            lock (Flist)
+            {
+                Clear();
+                getDir(thePath,exceptDir);
+                return new ArrayList(Flist);
+            }
         }
 
         /// <summary>
@@ -347,9 +375,13 @@ namespace Me.File
         ///<Exp detail="剑系统指定文件夹返回一个ArrayList,ArrayList包含了给定文件夹下边的所有子文件夹及文件的列表"></Exp>
         public static ArrayList Dirs(string thePath)
         {
-            Clear();
-            getDirs(thePath);
-            return Flist;
+            lock (Flist)
+            {
+                Clear();
+                Flist.AddRange(Directory.GetFiles(thePath));
+                getDirs(thePath);
+                return new ArrayList(Flist);
+            }
         }
 
 
@@ -359,37 +391,41 @@ namespace Me.File
         ///<Exp detail="剑系统指定文件夹返回一个ArrayList,ArrayList包含了给定文件夹下边的所有子文件夹及指定类型文件的列表"></Exp>
         public static ArrayList Dirs(string thePath,string FileType)
         {
-            Clear();
-            FileType = FileType.ToLower();
-            FileType = FileType.Replace(" ", "");
-            FileType = FileType.Replace("*.", ".");
-            FileType = FileType.Replace(";", ",");
-            FileType = FileType.Replace("，", ",");
-            FileType = FileType.Replace("；", ",");
-            FileType = FileType.Replace(" ", ",");
-            FileType = FileType.Replace("|", ",");
-            ArrayList FileTypeList = Extension.SplitArrList(FileType, ",");
-            getDirs(thePath);
-            if (FileTypeList.Contains(".*"))
+            lock (Flist)
             {
-                return Flist;
-            }
-            else
-            {
-                ArrayList FileList = new ArrayList();
-                for (int i = 0; i < Flist.Count; i++)
+                Clear();
+                FileType = FileType.ToLower();
+                FileType = FileType.Replace(" ", ",");
+                FileType = FileType.Replace("*.", ".");
+                FileType = FileType.Replace(";", ",");
+                FileType = FileType.Replace("，", ",");
+                FileType = FileType.Replace("；", ",");
+                FileType = FileType.Replace(" ", ",");
+                FileType = FileType.Replace("|", ",");
+                ArrayList FileTypeList = Extension.SplitArrList(FileType, ",");
+                Flist.AddRange(Directory.GetFiles(thePath));
+                getDirs(thePath);
+                if (FileTypeList.Contains(".*"))
                 {
-                    string FilePath = Flist[i].ToString();
-                    int DotIndex = FilePath.LastIndexOf(".");
-                    if (DotIndex >= 1)
+                    return new ArrayList(Flist);
+                }
+                else
+                {
+                    ArrayList FileList = new ArrayList();
+                    for (int i = 0; i < Flist.Count; i++)
                     {
-                        if (FileTypeList.Contains(FilePath.Substring(DotIndex).ToLower()))
+                        string FilePath = Flist[i].ToString();
+                        int DotIndex = FilePath.LastIndexOf(".");
+                        if (DotIndex >= 1)
                         {
-                            FileList.Add(FilePath);
+                            if (FileTypeList.Contains(FilePath.Substring(DotIndex).ToLower()))
+                            {
+                                FileList.Add(FilePath);
+                            }
                         }
                     }
+                    return FileList;
                 }
-                return FileList;
             }
         }
 
@@ -418,11 +454,11 @@ namespace Me.File
         {
             try
             {
-                FileStream fs = new FileStream(txtFileName, FileMode.Open, FileAccess.Read);
-                StreamReader sr = new StreamReader(fs, System.Text.Encoding.GetEncoding("GB2312"));
-                string str = sr.ReadToEnd();
-                sr.Close();
-                return str;
+                using (FileStream fs = new FileStream(txtFileName, FileMode.Open, FileAccess.Read))
+                using (StreamReader sr = new StreamReader(fs, System.Text.Encoding.GetEncoding("GB2312")))
+                {
+                    return sr.ReadToEnd();
+                }
             }
             catch
             {
@@ -548,7 +584,8 @@ namespace Me.File
             for (int i = 0; i < directory.Length; i++)
             {
                 FileInfo a = new FileInfo(directory[i].ToString());
-                if (FileType.ToLower().IndexOf(a.Extension.ToLower()) >= 0
+                // The extension must equal one listed type, such as ".doc" in "*.doc;*.txt".
+                if (a.Extension != "" && Array.IndexOf(FileType.ToLower().Replace("*", "").Split(',', ';', '|', ' ', '，', '；'), a.Extension.ToLower()) >= 0
                     && a.Name.ToLower().StartsWith(Tag.ToLower()))
                 {
                     dirlist.Add(a.FullName);

@@ -31,11 +31,13 @@ namespace Me.Net
         /// </summary>
         public static bool Send()
         {
+            MailMessage Msg = null;
+            SmtpClient Clients = null;
             try
             {
                 // The From value is built as "Name<address>". An address MailMessage cannot parse
                 // throws here, and the method returns false.
-                MailMessage Msg = new MailMessage(Sender + "<" + SenderMail + ">", SendTo, Title, Body);
+                Msg = new MailMessage(Sender + "<" + SenderMail + ">", SendTo, Title, Body);
 
                 // An empty AttachFile means no attachment. A path that cannot be opened throws,
                 // and the whole send returns false.
@@ -48,7 +50,6 @@ namespace Me.Net
                 Msg.Priority = MailPriority.High;
                 Msg.IsBodyHtml = true;
                 System.Net.NetworkCredential Credentials = new System.Net.NetworkCredential(SenderMail, SenderMailPassword);
-                SmtpClient Clients;
                 if (MailServer.EndsWith(SenderMail.Split('@')[1].ToString()))
                 {
                     //运行成功的代码，不能修改
@@ -70,6 +71,12 @@ namespace Me.Net
             catch
             {
                 return false;
+            }
+            finally
+            {
+                // The attachments hold their files open until they are disposed.
+                if (Msg != null) { Msg.Attachments.Dispose(); Msg.Dispose(); }
+                if (Clients != null) { Clients.Dispose(); }
             }
         }
 
@@ -103,9 +110,11 @@ namespace Me.Net
         /// </summary>
         public static bool Send(System.Collections.ArrayList Attachs)
         {
+            MailMessage Msg = null;
+            SmtpClient Clients = null;
             try
             {
-                MailMessage Msg = new MailMessage(Sender + "<" + SenderMail + ">", SendTo, Title, Body);
+                Msg = new MailMessage(Sender + "<" + SenderMail + ">", SendTo, Title, Body);
 
                 // A null list throws, and the method returns false. Each attachment that fails is
                 // skipped silently, and the mail still goes out without it.
@@ -127,7 +136,6 @@ namespace Me.Net
                 Msg.Priority = MailPriority.High;
                 Msg.IsBodyHtml = true;
                 System.Net.NetworkCredential Credentials = new System.Net.NetworkCredential(SenderMail, SenderMailPassword);
-                SmtpClient Clients;
                 if (MailServer.EndsWith(SenderMail.Split('@')[1].ToString()))
                 {
                     //运行成功的代码，不能修改
@@ -149,6 +157,12 @@ namespace Me.Net
             catch
             {
                 return false;
+            }
+            finally
+            {
+                // The attachments hold their files open until they are disposed.
+                if (Msg != null) { Msg.Attachments.Dispose(); Msg.Dispose(); }
+                if (Clients != null) { Clients.Dispose(); }
             }
         }
         /// <summary>

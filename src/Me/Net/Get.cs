@@ -18,8 +18,12 @@ namespace Me.Net
         {
             System.Net.WebRequest WReq = System.Net.WebRequest.Create(Http);
             System.IO.Stream s = WReq.GetResponse().GetResponseStream();
-            StreamReader r = new StreamReader(s, Encoding.Default);
-            string htmlcode = r.ReadToEnd();
+            string htmlcode;
+            // Closing the reader closes the response, which frees the connection for the next request.
+            using (StreamReader r = new StreamReader(s, Encoding.Default))
+            {
+                htmlcode = r.ReadToEnd();
+            }
             // CharSet returns only "utf-8" or "gb2312". Any non-gb2312 result fetches the same URL
             // a second time as UTF-8, so a UTF-8 page costs two requests.
             if (htmlcode.CharSet() == "gb2312")
@@ -38,8 +42,10 @@ namespace Me.Net
         {
             System.Net.WebRequest WReq = System.Net.WebRequest.Create(Http);
             System.IO.Stream s = WReq.GetResponse().GetResponseStream();
-            StreamReader r = new StreamReader(s, Encoding.UTF8);
-            return r.ReadToEnd();
+            using (StreamReader r = new StreamReader(s, Encoding.UTF8))
+            {
+                return r.ReadToEnd();
+            }
         }
 
         /// <summary>
@@ -52,7 +58,7 @@ namespace Me.Net
             Encoding = Encoding.Trim().ToLower();
             System.Net.WebRequest WReq = System.Net.WebRequest.Create(Http);
             System.IO.Stream s = WReq.GetResponse().GetResponseStream();
-            s.ReadTimeout = 10;
+            s.ReadTimeout = 10000;
             string htmlcode = "";
             StreamReader r;
             // Only the read is inside the try, so request and connection errors still throw. An
@@ -75,6 +81,7 @@ namespace Me.Net
             {
                 htmlcode = "编码不存在！";
             }
+            s.Close();
             return htmlcode;
         }
         /// <summary>
@@ -84,8 +91,10 @@ namespace Me.Net
         {
             System.Net.WebRequest WReq = System.Net.WebRequest.Create(Http);
             System.IO.Stream s = WReq.GetResponse().GetResponseStream();
-            System.IO.StreamReader r = new StreamReader(s, Encoding);
-            return r.ReadToEnd();
+            using (System.IO.StreamReader r = new StreamReader(s, Encoding))
+            {
+                return r.ReadToEnd();
+            }
         }
 
         /// <summary>
@@ -100,8 +109,10 @@ namespace Me.Net
                 // A 100 ms timeout. Any exception, including a timeout or a non-success status
                 // raised as WebException, gives false, and only 200 counts as reachable.
                 WReq.Timeout = 100;
-                System.Net.HttpWebResponse WResp = (System.Net.HttpWebResponse)WReq.GetResponse();//'创建一个HttpWebResponse
-                return WResp.StatusCode == System.Net.HttpStatusCode.OK; //'验证请求是否正常
+                using (System.Net.HttpWebResponse WResp = (System.Net.HttpWebResponse)WReq.GetResponse())//'创建一个HttpWebResponse
+                {
+                    return WResp.StatusCode == System.Net.HttpStatusCode.OK; //'验证请求是否正常
+                }
             }
             catch
             {

@@ -6,8 +6,9 @@ namespace Me.SYS
     public class Pro
     {
         /// <summary>
-        /// Kills every process whose name matches case-insensitively. The first exception stops the
-        /// loop and returns false.
+        /// Kills every process whose name matches case-insensitively and that shows no window, such
+        /// as a hidden Word left by automation; a program the user has open on screen is kept. The
+        /// first exception stops the loop and returns false.
         /// </summary>
         public static bool Kill(string ProcessName)
         {
@@ -16,7 +17,7 @@ namespace Me.SYS
                 Process[] mp = Process.GetProcesses();
                 foreach (Process pr in mp)
                 {
-                    if (pr.ProcessName.ToLower() == ProcessName.ToLower())
+                    if (pr.ProcessName.ToLower() == ProcessName.ToLower() && pr.MainWindowHandle == IntPtr.Zero)
                     {
                         pr.Kill();
                     }

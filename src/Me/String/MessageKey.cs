@@ -159,7 +159,8 @@ namespace Me.String
 					{
 						return strTmp;
 					}
-					return strTmp.Substring(0,strTmp.Length - 4) ;	
+					// Zeros padding leaves 0 to 7 NUL characters after the text; only those go.
+					return strTmp.TrimEnd('\0') ;	
 				}
 				int n1 = arrKey.Count;
 				for(int i=0;i<n1; i++)
@@ -192,7 +193,7 @@ namespace Me.String
 					DES.Key= Encoding.ASCII.GetBytes(Key);
 					DES.Mode = CipherMode.ECB;
 					ICryptoTransform DESEncrypt=DES.CreateEncryptor();
-					byte[] Buffer=Encoding.ASCII.GetBytes(Score);
+					byte[] Buffer=Encoding.UTF8.GetBytes(Score);
 					
 					
 					return Convert.ToBase64String(DESEncrypt.TransformFinalBlock(Buffer,0,Buffer.Length));
@@ -214,7 +215,7 @@ namespace Me.String
 				try
 				{
 					byte[] Buffer=Convert.FromBase64String(Score);
-					result=Encoding.ASCII.GetString(DESDecrypt.TransformFinalBlock (Buffer, 0, Buffer.Length));
+					result=Encoding.UTF8.GetString(DESDecrypt.TransformFinalBlock (Buffer, 0, Buffer.Length));
 				
 					return result;
 				}
@@ -463,13 +464,14 @@ namespace Me.String
 					rndNum.GetBytes(buffer);
 					int randValue = BitConverter.ToInt32(buffer, 0) & int.MaxValue;
 					char c;
+					// The lowest bit picks digit or letter; the rest of the value picks which one.
 					if (randValue % 2 == 0)
 					{
-						c = (char)('0' + (char)(randValue % 10));
+						c = (char)('0' + (char)(randValue / 2 % 10));
 					}
 					else
 					{
-						c = (char)('A' + (char)(randValue % 26));
+						c = (char)('A' + (char)(randValue / 2 % 26));
 					}
 					rndString += c.ToString();
 				}

@@ -447,7 +447,7 @@ namespace Me.String
                     #region V0.2 更新
                     // Each comma-separated name selects the first 序列 row by 名称, with single quotes
                     // doubled. Unknown names add nothing.
-                    ms = Regex.Matches(Key, @"(D|Data) *\((?<g1>)(.{0,}?)\)", RegexOptions.IgnoreCase);
+                    ms = Regex.Matches(Key, @"(D|DB|DataBase|Data) *\((?<g1>)(.{0,}?)\)", RegexOptions.IgnoreCase);
                     if (ms.Count >= 1)
                     {
                         ArrayList ssl = new ArrayList();

@@ -19,6 +19,7 @@ namespace Me.UI
             ff.Tag = Form.ActiveForm;
             ff.Owner = Form.ActiveForm;
             ff.ShowDialog();
+            ff.Dispose();
         }
         /// <summary>
         /// 可设置标题对话框
@@ -33,6 +34,7 @@ namespace Me.UI
             ff.Tag = Form.ActiveForm;
             ff.Owner = Form.ActiveForm;
             ff.ShowDialog();
+            ff.Dispose();
         }
 
         /// <summary>
@@ -48,6 +50,7 @@ namespace Me.UI
             ff.Tag = Form.ActiveForm;
             ff.Owner = Form.ActiveForm;
             ff.ShowDialog();
+            ff.Dispose();
         }
         public static void Show(string[] Msg)
         {
@@ -56,6 +59,7 @@ namespace Me.UI
             ff.Tag = Form.ActiveForm;
             ff.Owner = Form.ActiveForm;
             ff.ShowDialog();
+            ff.Dispose();
         }
     }
 }
