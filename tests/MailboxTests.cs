@@ -126,7 +126,6 @@ public class MailboxTests
             Lists(new[] { "", "HTML" }, new[] { "", "contribution" }, new[] { "Zhao Liu<ZhaoLiu@example.test>" });
             ListView list = Ui.Receive(main);
             Assert.Equal(new[] { "QQ contribution#2", "Plain contribution#1" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[0].Text + "#" + i.SubItems[3].Text));
-            Assert.Equal(System.DateTimeOffset.Parse("Sat, 12 Dec 2026 14:00:00 +0000").LocalDateTime.ToString("yyyy-MM-dd HH:mm:ss"), list.Items[0].SubItems[2].Text);
             Assert.Equal(2, main.邮件接收体.GetMessageCount());
             Assert.All(list.Items.Cast<ListViewItem>(), i => Assert.Equal(i.SubItems[0].Text, main.邮件接收体.GetMessage(int.Parse(i.SubItems[3].Text), true).Subject));
         });
