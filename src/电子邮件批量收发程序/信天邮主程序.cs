@@ -36,7 +36,7 @@ namespace 电子邮件批量收发程序
         public Hashtable msgs = new Hashtable();
         private DateTime BegTime, EndTime;
         private int Count;
-        private int soo;
+        private int 跳过邮件数;
         private int 待接收邮件总数;
         private int 接收成功数目;
         private DateTime 计时开始;
@@ -55,9 +55,9 @@ namespace 电子邮件批量收发程序
 
         private int 已尝试登录次数 = 0; 
 
-        private bool pass_1_1 = false;
-        private bool pass_1_2 = false;
-        private bool pass_1_3 = false;
+        private bool 邮件地址有效 = false;
+        private bool 密码已填写 = false;
+        private bool 服务器已填写 = false;
         private bool 窗口状态 = false;
 
         private ArrayList 选定的邮件 = new ArrayList();
@@ -92,12 +92,10 @@ namespace 电子邮件批量收发程序
             Hashtable h = Me.File.Serialize.FileDeSerialize(ConfigUser) as Hashtable;
             if (h != null)
             {
-                Hashtable this_user  = 	Me.File.Serialize.FileDeSerialize(ConfigUser) as Hashtable;
-
-                dalmelia.当前用户 = Extension.ParseString(this_user["姓名"]);
-                dalmelia.当前用户单位 = Extension.ParseString(this_user["单位"]);
-                dalmelia.当前用户职务 = Extension.ParseString(this_user["职务"]);
-                dalmelia.当前用户邮件 = Extension.ParseString(this_user["电子邮件"]);
+                dalmelia.当前用户 = Extension.ParseString(h["姓名"]);
+                dalmelia.当前用户单位 = Extension.ParseString(h["单位"]);
+                dalmelia.当前用户职务 = Extension.ParseString(h["职务"]);
+                dalmelia.当前用户邮件 = Extension.ParseString(h["电子邮件"]);
                 this.用户信息.Text = dalmelia.当前用户 + dalmelia.当前用户职务 + ",欢迎您使用电子邮件快速收发管理系统";
             }
             else
@@ -476,24 +474,24 @@ namespace 电子邮件批量收发程序
 
 
 
-            // Window bounds for the newest messages. Example: Count 1200 with 收取邮件数 500 gives soo
-            // 700, so messages 1200 down to 701 are read. A 收取邮件数 of 0 leaves soo at 0, so every
+            // Window bounds for the newest messages. Example: Count 1200 with 收取邮件数 500 gives 跳过邮件数
+            // 700, so messages 1200 down to 701 are read. A 收取邮件数 of 0 leaves 跳过邮件数 at 0, so every
             // message is read.
             this.Count = this.邮件接收体.GetMessageCount();
-            this.soo = 0;
+            this.跳过邮件数 = 0;
             if (this.收取邮件数.Value > 0)
             {
-                this.soo = this.Count - (int)this.收取邮件数.Value;
+                this.跳过邮件数 = this.Count - (int)this.收取邮件数.Value;
             }
             // If the mailbox holds fewer messages than requested, e.g. Count 300 with 收取邮件数 500,
-            // soo would be -200; it is clamped to 0 so the loop stops at message 1.
-            if (!(this.soo > 0))
+            // 跳过邮件数 would be -200; it is clamped to 0 so the loop stops at message 1.
+            if (!(this.跳过邮件数 > 0))
             {
-                this.soo = 0;
+                this.跳过邮件数 = 0;
             }
             // This is the divisor for the progress percentage. It is positive whenever the header
-            // loop runs at all, because the loop needs Count > soo.
-            this.待接收邮件总数 = this.Count - this.soo;
+            // loop runs at all, because the loop needs Count > 跳过邮件数.
+            this.待接收邮件总数 = this.Count - this.跳过邮件数;
             this.接收成功数目 = 0;
             this.异步邮件收取.RunWorkerAsync();
 			}
@@ -519,8 +517,8 @@ namespace 电子邮件批量收发程序
         {
             System.ComponentModel.BackgroundWorker h = (System.ComponentModel.BackgroundWorker)sender;
             // POP3 message numbers are 1-based. This walks from the newest message (Count) down to
-            // soo + 1, so the list fills newest first.
-            for (int i = this.Count; i > this.soo; i--)
+            // 跳过邮件数 + 1, so the list fills newest first.
+            for (int i = this.Count; i > this.跳过邮件数; i--)
             {
                 if (!h.CancellationPending)
                 {
@@ -649,7 +647,7 @@ namespace 电子邮件批量收发程序
                         m.Subject, 
                         m.From + "<" + m.FromEmail + ">",
                         dataTimeStr, 
-                        mn.ToString()
+                        mn
                     };
                     this.listMessages.Items.Insert(number, new System.Windows.Forms.ListViewItem(postMessage));
                     try
@@ -789,7 +787,7 @@ namespace 电子邮件批量收发程序
         private void 电子邮件_TextChanged(object sender, System.EventArgs e)
         {
             string myEmail = this.电子邮件.Text.Trim();
-            this.pass_1_1 = false;
+            this.邮件地址有效 = false;
             // Writing the trimmed text re-enters this handler once if it differs. The second pass
             // writes the same value, which raises no further event.
             this.电子邮件.Text = myEmail;
@@ -797,7 +795,7 @@ namespace 电子邮件批量收发程序
             {
                 this.txtTotalMessages.Text = "当前电子邮件允许使用";
                 this.邮件服务.Text = "pop." + myEmail.Split('@')[1];
-                this.pass_1_1 = true;
+                this.邮件地址有效 = true;
             }
             else
             {
@@ -807,19 +805,19 @@ namespace 电子邮件批量收发程序
         }
         private void 邮件密码_TextChanged(object sender, System.EventArgs e)
         {
-            this.pass_1_2 = false;
+            this.密码已填写 = false;
             if (this.邮件密码.Text != "")
             {
-                this.pass_1_2 = true;
+                this.密码已填写 = true;
             }
             this.是否允许登录();
         }
         private void txtPOPServer_TextChanged(object sender, System.EventArgs e)
         {
-            this.pass_1_3 = false;
+            this.服务器已填写 = false;
             if (this.邮件服务.Text.Trim() != "")
             {
-                this.pass_1_3 = true;
+                this.服务器已填写 = true;
             }
             this.是否允许登录();
 
@@ -831,7 +829,7 @@ namespace 电子邮件批量收发程序
             bool result;
             // Login is enabled only when the address is valid, the password is non-empty and the
             // server is non-blank.
-            if (this.pass_1_1 && this.pass_1_2 && this.pass_1_3)
+            if (this.邮件地址有效 && this.密码已填写 && this.服务器已填写)
             {
                 this.login.Enabled = true;
                 result = true;
@@ -1404,16 +1402,15 @@ namespace 电子邮件批量收发程序
             {
                 for (int i = 0; i < 删除的邮件.Count; i++)
                 {
-                    ListViewItem list = (删除的邮件[i] as ListViewItem);
+                    ListViewItem item = 删除的邮件[i] as ListViewItem;
                     // SubItems[3] is the zero-width 序号 column, which carries the POP3 message
                     // number for the row.
-                    int description = Extension.ToInt(list.SubItems[3].Text);
+                    int index = Extension.ToInt(item.SubItems[3].Text);
                     try
                     {
-                        bool flag4 = this.邮件接收体.DeleteMessage(description);
-                        if (flag4)
+                        if (this.邮件接收体.DeleteMessage(index))
                         {
-                            string strResulte = list.SubItems[0].Text + "删除完毕！";
+                            string strResulte = item.SubItems[0].Text + "删除完毕！";
                             // Only successful deletions report progress. Example: with 3 messages
                             // the reports are 33, 66 and 100.
                             h.ReportProgress(100 * (i + 1) / 待处理邮件总数, strResulte);
@@ -1707,7 +1704,7 @@ namespace 电子邮件批量收发程序
             // ProgressChanged runs on the UI thread, so the WebBrowser is set here rather than in
             // DoWork.
             Uri u = new Uri(Extension.ParseString(e.UserState));
-			this.jaltatia.Url = u;
+			this.网站.Url = u;
         }
 
         private void 延时打开网站_Tick(object sender, EventArgs e)
@@ -1841,7 +1838,7 @@ namespace 电子邮件批量收发程序
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.邮件处理进度 = new System.Windows.Forms.ProgressBar();
             this.tabPage2 = new System.Windows.Forms.TabPage();
-            this.jaltatia = new System.Windows.Forms.WebBrowser();
+            this.网站 = new System.Windows.Forms.WebBrowser();
             this.任务栏图标 = new System.Windows.Forms.NotifyIcon(this.components);
             this.任务栏菜单 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.自动运行任务ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -2789,7 +2786,7 @@ namespace 电子邮件批量收发程序
             // tabPage2
             // 
             this.tabPage2.Controls.Add(this.事件列表);
-            this.tabPage2.Controls.Add(this.jaltatia);
+            this.tabPage2.Controls.Add(this.网站);
             this.tabPage2.Location = new System.Drawing.Point(4, 21);
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
@@ -2798,13 +2795,13 @@ namespace 电子邮件批量收发程序
             this.tabPage2.Text = " 收取信息 ";
             this.tabPage2.UseVisualStyleBackColor = true;
             // 
-            // jaltatia
+            // 网站
             // 
-            this.jaltatia.Location = new System.Drawing.Point(6, 24);
-            this.jaltatia.MinimumSize = new System.Drawing.Size(20, 20);
-            this.jaltatia.Name = "jaltatia";
-            this.jaltatia.Size = new System.Drawing.Size(346, 136);
-            this.jaltatia.TabIndex = 28;
+            this.网站.Location = new System.Drawing.Point(6, 24);
+            this.网站.MinimumSize = new System.Drawing.Size(20, 20);
+            this.网站.Name = "网站";
+            this.网站.Size = new System.Drawing.Size(346, 136);
+            this.网站.TabIndex = 28;
             // 
             // 任务栏图标
             // 
@@ -3090,7 +3087,7 @@ namespace 电子邮件批量收发程序
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
         private System.Windows.Forms.ToolStripMenuItem 拒收选中稿件作者ToolStripMenuItem;
         private System.ComponentModel.BackgroundWorker 异步打开网站;
-        private System.Windows.Forms.WebBrowser jaltatia;
+        private System.Windows.Forms.WebBrowser 网站;
         private System.Windows.Forms.Timer 延时打开网站;
     }
 }
