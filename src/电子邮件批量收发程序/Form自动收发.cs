@@ -286,8 +286,7 @@ namespace 电子邮件批量收发程序
             // marked finished.
             if (this.当前任务已全部执行)
             {
-                int 下次运行时间 = this.当前任务已运行的时间;
-                if (下次运行时间 >= this._执行间隔值)
+                if (this.当前任务已运行的时间 >= this._执行间隔值)
                 {
                     this.当前任务已运行的时间 = 0;
                     this.当前任务已全部执行 = false;
@@ -718,9 +717,9 @@ namespace 电子邮件批量收发程序
                                             string 收件人 = message.FromEmail;
                                             ht.Add("收件人", 收件人);
 
-                                            string smptUrl = "smtp." + (this._电子邮件.Split('@'))[1];
+                                            string smtpUrl = "smtp." + this._电子邮件.Split('@')[1];
 
-                                            ht["回执状态"] = Jmail.Send(smptUrl, _电子邮件, _邮件密码, 收件人, this.回执标题 + "（" + 邮件标题 + "）", this.回执正文);
+                                            ht["回执状态"] = Jmail.Send(smtpUrl, _电子邮件, _邮件密码, 收件人, this.回执标题 + "（" + 邮件标题 + "）", this.回执正文);
 
                                         }
                                         catch
@@ -796,8 +795,8 @@ namespace 电子邮件批量收发程序
 
                                         string 收件人 = message.FromEmail;
                                         ht.Add("收件人", 收件人);
-                                        string smptUrl = "smtp." + (this._电子邮件.Split('@'))[1];
-                                        ht["回执状态"] = Jmail.Send(smptUrl, _电子邮件, _邮件密码, 收件人, this.回执标题 + "（" + 邮件标题 + "）", this.回执正文);
+                                        string smtpUrl = "smtp." + this._电子邮件.Split('@')[1];
+                                        ht["回执状态"] = Jmail.Send(smtpUrl, _电子邮件, _邮件密码, 收件人, this.回执标题 + "（" + 邮件标题 + "）", this.回执正文);
                                     }
                                     catch
                                     {
@@ -858,7 +857,7 @@ namespace 电子邮件批量收发程序
                         if (this._收取过滤)
                         {
                             string FromEmailEx = message.FromEmail.ToLower().Trim();
-                            string TmailTopicExx = this.邮件标题.Trim().ToLower();
+                            string MailTopicEx = this.邮件标题.Trim().ToLower();
                             #region 过滤被不含拦截的
                             if (TF过滤收取)
                             {
@@ -867,7 +866,7 @@ namespace 电子邮件批量收发程序
                                     // String.IndexOf("") returns 0, so an empty 不含 entry is
                                     // skipped; it would drop every message.
                                     string strBh = dalmelia.不含[j].ParseString().ToLower();
-                                    if (strBh != "" && TmailTopicExx.IndexOf(strBh) >= 0)
+                                    if (strBh != "" && MailTopicEx.IndexOf(strBh) >= 0)
                                     {
                                         TF过滤收取 = false;
                                         //此类被拦截
@@ -901,7 +900,7 @@ namespace 电子邮件批量收发程序
                                     string strBh = dalmelia.必含[j].ParseString().ToLower();
                                     if (!strBh.Equals(""))
                                     {
-                                        if (TmailTopicExx.IndexOf(strBh) >= 0)
+                                        if (MailTopicEx.IndexOf(strBh) >= 0)
                                         {
                                             TF过滤收取 = true;
 
@@ -921,10 +920,10 @@ namespace 电子邮件批量收发程序
                                 {
                                     string strBh = dalmelia.拒收[j].ParseString().ToLower().Trim();
                                     //过滤明确的发件地址
-                                    string mailexx = Me.String.Get.Email(strBh);
+                                    string RejectEmailEx = Me.String.Get.Email(strBh);
                                     // Only exact address equality counts. Parts of an address or a
                                     // domain alone do not match.
-                                    if (FromEmailEx == mailexx)
+                                    if (FromEmailEx == RejectEmailEx)
                                     {
                                         TF过滤收取 = false;
                                         break;
@@ -997,13 +996,13 @@ namespace 电子邮件批量收发程序
 
 
                             //下载附件
-                            int FiltNum = message.AttachmentCount;
+                            int AttachmentCount = message.AttachmentCount;
                             int FileIndex = 1;
                             Hashtable hs = new Hashtable();
                             已收附件总数 = 0;
 
 
-                            for (int j = 0; j < FiltNum; j++)
+                            for (int j = 0; j < AttachmentCount; j++)
                             {
                                 Attachment att = null;
                                 try
@@ -1055,14 +1054,14 @@ namespace 电子邮件批量收发程序
 
                                             if (att != null && message != null)
                                             {
-                                                string SaveFileFullPath1 = paths + AttachmentFileName;
-                                                if (SaveFileFullPath1 != "")
+                                                string SaveFileFullPath = paths + AttachmentFileName;
+                                                if (SaveFileFullPath != "")
                                                 {
 
-                                                    string SaveFileName = SaveFileFullPath1;
+                                                    string SaveFileName = SaveFileFullPath;
                                                     try
                                                     {
-                                                        SaveFileName = SaveFileFullPath1.Substring(SaveFileFullPath1.LastIndexOf("\\") + 1);
+                                                        SaveFileName = SaveFileFullPath.Substring(SaveFileFullPath.LastIndexOf("\\") + 1);
                                                     }
                                                     catch
                                                     {
@@ -1075,9 +1074,9 @@ namespace 电子邮件批量收发程序
                                                         // written earlier in the cycle only in that case.
                                                         // The list is cleared after conversion and after
                                                         // rejected-mail deletion.
-                                                        if (!(文档附件.Contains(SaveFileFullPath1)))
+                                                        if (!文档附件.Contains(SaveFileFullPath))
                                                         {
-                                                            if ((message.SaveAttachment(att, SaveFileFullPath1)) == true)
+                                                            if (message.SaveAttachment(att, SaveFileFullPath))
                                                             {
                                                                 arrFileNames.Add(AttachmentFileName);
 
@@ -1096,7 +1095,7 @@ namespace 电子邮件批量收发程序
                                                             // folder after they are saved.
                                                             if (this._转换文本 || this._导出图片)
                                                             {
-                                                                this.文档附件.Add(SaveFileFullPath1);
+                                                                this.文档附件.Add(SaveFileFullPath);
                                                             }
                                                         }
                                                     }
@@ -1379,10 +1378,10 @@ namespace 电子邮件批量收发程序
                     string FileFullPath = arrFile[i].ParseString();
                     // The extension is taken after the last dot and lower-cased, so matching is
                     // case-insensitive.
-                    string strOrder = FileFullPath.Substring(FileFullPath.LastIndexOf('.') + 1).ToLower();
+                    string fileExt = FileFullPath.Substring(FileFullPath.LastIndexOf('.') + 1).ToLower();
 
                     string FileName = FileFullPath.Substring(FileFullPath.LastIndexOf("\\") + 1);
-                    switch (strOrder)
+                    switch (fileExt)
                     {
                         case "text":
                         case "txt":
@@ -1564,16 +1563,16 @@ namespace 电子邮件批量收发程序
                 int n = 0;
                 foreach (DictionaryEntry de in arr)
                 {
-                    int zi = de.Key.ToInt();
-                    if (this.邮件接收体.DeleteMessage(zi))
+                    int index = de.Key.ToInt();
+                    if (this.邮件接收体.DeleteMessage(index))
                     {
                         // The percentage is taken before n is incremented, so the first of 4
                         // deletions reports 0 and the last reports 75.
-                        子任务.ReportProgress(100 * n / arrCount, "      " + (n + 1).ToString().PadLeft(3, '0') + de.Value + "  删除邮件成功! [ " + zi.ToString().PadLeft(5, ' ') + " ]");
+                        子任务.ReportProgress(100 * n / arrCount, "      " + (n + 1).ToString().PadLeft(3, '0') + de.Value + "  删除邮件成功! [ " + index.ToString().PadLeft(5, ' ') + " ]");
                     }
                     else
                     {
-                        子任务.ReportProgress(100 * n / arrCount, "      " + (n + 1).ToString().PadLeft(3, '0') + de.Value + "  删除邮件失败! [ " + zi.ToString().PadLeft(5, ' ') + " ]");
+                        子任务.ReportProgress(100 * n / arrCount, "      " + (n + 1).ToString().PadLeft(3, '0') + de.Value + "  删除邮件失败! [ " + index.ToString().PadLeft(5, ' ') + " ]");
                     }
                     n++;
                 }
@@ -1655,11 +1654,11 @@ namespace 电子邮件批量收发程序
                 {
                     if (!子任务.CancellationPending)
                     {
-                        int zi = arr[i].ToInt();
+                        int index = arr[i].ToInt();
                         bool 删除成功 = false;
                         try
                         {
-                            删除成功 = this.邮件接收体.DeleteMessage(zi);
+                            删除成功 = this.邮件接收体.DeleteMessage(index);
                         }
                         catch
                         {
