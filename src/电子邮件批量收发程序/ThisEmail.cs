@@ -107,10 +107,10 @@ namespace 电子邮件批量收发程序
 
             foreach (string str in codeStr.Split('\n'))
             {
-                string vit = str.Trim();
-                if (vit != "")
+                string 编码 = str.Trim();
+                if (编码 != "")
                 {
-                    list.Add(new KeyValuePair<object, string>(list.Count, vit));
+                    list.Add(new KeyValuePair<object, string>(list.Count, 编码));
                 }
             }
 
@@ -307,22 +307,21 @@ namespace 电子邮件批量收发程序
                     收件人.Text = Extension.ToString(当前电子邮件.TO, "\r\n") + "\r\n" + _电子邮件;
                     抄送人.Lines = 当前电子邮件.CC;
 
-                    ArrayList eb1 = 当前电子邮件.MessageBody;
                     string tmp1 = 当前电子邮件.MessageBody[0].ToString();
                     ArrayList eb2 = tmp1.MailDecode();
                     if (eb2.Count >= 1) { tmp1 = Extension.ToString(eb2, "\n\n\n"); }
                     当前电子邮件.GetMessageBody(tmp1);
                     原文本 = tmp1.GetString().CharEncoding(Code_Old.Text.Trim(), Code_New.Text.Trim());
-                    string vip = Code_New.Text.Trim();
+                    string 目标编码 = Code_New.Text.Trim();
                     if (原文本.ToLower().IndexOf("€") >= 1 && 原文本.ToLower().IndexOf("╀") >= 1)
                     {
-                        vip = "GB2312";
-                        原文本 = tmp1.GetString().CharEncoding(Code_Old.Text.Trim(), vip);
+                        目标编码 = "GB2312";
+                        原文本 = tmp1.GetString().CharEncoding(Code_Old.Text.Trim(), 目标编码);
                     }
                     文本.Text = 原文本;
                     正文.DocumentText = 原文本;
 
-                    string tmpText = 原文本.GetString().CharEncoding(Code_Old.Text.Trim(), vip).ToText().Replace(" ", "");
+                    string tmpText = 原文本.GetString().CharEncoding(Code_Old.Text.Trim(), 目标编码).ToText().Replace(" ", "");
                     文本编码();
 
                     收取信息.Nodes.Add("   正文:  " + tmpText.Trim().Left(50) + "...");
@@ -356,11 +355,11 @@ namespace 电子邮件批量收发程序
 
                     for (int i = 0; i < 当前电子邮件.CC.Length; i++)
                     {
-                        tmpDtSet.Tables[0].Rows.Add("抄送", 当前电子邮件.CC[i].ToString());
+                        tmpDtSet.Tables[0].Rows.Add("抄送", 当前电子邮件.CC[i]);
                     }
                     for (int i = 0; i < 当前电子邮件.TO.Length; i++)
                     {
-                        tmpDtSet.Tables[0].Rows.Add("送至", 当前电子邮件.TO[i].ToString());
+                        tmpDtSet.Tables[0].Rows.Add("送至", 当前电子邮件.TO[i]);
                     }
 
                     try
@@ -393,13 +392,13 @@ namespace 电子邮件批量收发程序
 
                     for (int i = 0; i < 当前电子邮件.Keywords.Count; i++)
                     {
-                        tmpDtSet.Tables[0].Rows.Add("关键字", (string)当前电子邮件.Keywords[i]);
+                        tmpDtSet.Tables[0].Rows.Add("关键字", 当前电子邮件.Keywords[i]);
                     }
 
                     IDictionaryEnumerator tmpStEnum = 当前电子邮件.CustomHeaders.GetEnumerator();
                     while (tmpStEnum.MoveNext())
                     {
-                        tmpDtSet.Tables[0].Rows.Add((string)tmpStEnum.Entry.Key, (string)tmpStEnum.Entry.Value);
+                        tmpDtSet.Tables[0].Rows.Add(tmpStEnum.Entry.Key, tmpStEnum.Entry.Value);
                     }
 
                     当前邮件.Add("邮件详细信息", tmpDtSet);
@@ -549,9 +548,7 @@ namespace 电子邮件批量收发程序
         {
             进度.Value = e.ProgressPercentage;
 
-            Hashtable mSt = new Hashtable();
-
-            mSt = e.UserState as Hashtable;
+            Hashtable mSt = e.UserState as Hashtable;
 
             if (mSt != null)
             {
@@ -588,7 +585,6 @@ namespace 电子邮件批量收发程序
         {
             if (this.附件.SelectedNode == null) { return; }
             var an = this.附件.SelectedNode.Tag as Email.MIMEParser.Attachment;
-            string fileExt = this.附件.SelectedNode.ImageKey;
             if (an != null && 当前电子邮件 != null)
             {
                 保存对话.InitialDirectory = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop);
@@ -629,15 +625,15 @@ namespace 电子邮件批量收发程序
             {
 
                 var an = this.附件.Nodes[i].Tag as Email.MIMEParser.Attachment;
-                string fileExt = this.附件.Nodes[i].Name;
+                string fileName = this.附件.Nodes[i].Name;
                 if (an != null)
                 {
                     if (当前电子邮件 != null)
                     {
-                        bool flag = 当前电子邮件.SaveAttachment(an, savePL + fileExt);
+                        bool flag = 当前电子邮件.SaveAttachment(an, savePL + fileName);
                         if (!flag)
                         {
-                            MessageBox.Show("附件（" + fileExt + "）保存失败！");
+                            MessageBox.Show("附件（" + fileName + "）保存失败！");
                         }
                     }
                 }
@@ -678,15 +674,15 @@ namespace 电子邮件批量收发程序
             {
 
                 var an = this.附件.Nodes[i].Tag as Email.MIMEParser.Attachment;
-                string fileExt = this.附件.Nodes[i].Name;
+                string fileName = this.附件.Nodes[i].Name;
                 if (an != null)
                 {
                     if (当前电子邮件 != null)
                     {
                         bool FlagIfSave;
-                        if (flag) { FlagIfSave = 当前电子邮件.SaveAttachment(an, savePL + "[" + rnd + "]" + fileExt); }
-                        else { FlagIfSave = 当前电子邮件.SaveAttachment(an, savePL + fileExt); }
-                        if (!FlagIfSave) { MessageBox.Show("附件（" + fileExt + "）保存失败！"); }
+                        if (flag) { FlagIfSave = 当前电子邮件.SaveAttachment(an, savePL + "[" + rnd + "]" + fileName); }
+                        else { FlagIfSave = 当前电子邮件.SaveAttachment(an, savePL + fileName); }
+                        if (!FlagIfSave) { MessageBox.Show("附件（" + fileName + "）保存失败！"); }
                     }
                 }
             }
