@@ -24,7 +24,7 @@ public class StartTests
                 }
                 if (f is 快速职务)
                 {
-                    ((快速职务)f).inThis(Ui.Get<LinkLabel>(f, "主编"));
+                    ((快速职务)f).填入职务(Ui.Get<LinkLabel>(f, "主编"));
                     return true;
                 }
                 if (f is 用户登录 && ((用户登录)f).职务.Text == "主编")
