@@ -525,8 +525,7 @@ public static class Extension
     /// </summary>
     public static string ToWeek(this System.DateTime Times)
     {
-        string returnats = Times.DayOfWeek.ToString();
-        return returnats;
+        return Times.DayOfWeek.ToString();
     }
 
     /// <summary>
@@ -854,7 +853,7 @@ public static class Extension
     {
         try
         {
-            return Me.DB.Memory.toObjects((bytes) as byte[]);
+            return Me.DB.Memory.toObjects(bytes as byte[]);
         }
         catch
         {
@@ -867,10 +866,9 @@ public static class Extension
     /// </summary>
     public static System.Data.DataTable SelectToDataTable(this System.Data.DataTable ThisDataTable, string SelectExpression)
     {
-        System.Data.DataTable dataTable = new System.Data.DataTable();
         // Clone copies the schema only. ImportRow copies values and row state, so the source table
         // is not changed. An invalid filter expression throws to the caller.
-        dataTable = ThisDataTable.Clone();
+        System.Data.DataTable dataTable = ThisDataTable.Clone();
         System.Data.DataRow[] dRows = ThisDataTable.Select(SelectExpression);
         for (int i = 0; i < dRows.Length; i++)
         {
@@ -883,8 +881,7 @@ public static class Extension
     /// </summary>
     public static System.Data.DataTable SelectToDataTable(this System.Data.DataTable ThisDataTable, string SelectExpression, string SelectSort)
     {
-        System.Data.DataTable dataTable = new System.Data.DataTable();
-        dataTable = ThisDataTable.Clone();
+        System.Data.DataTable dataTable = ThisDataTable.Clone();
         System.Data.DataRow[] dRows = ThisDataTable.Select(SelectExpression, SelectSort);
         for (int i = 0; i < dRows.Length; i++)
         {
@@ -898,8 +895,7 @@ public static class Extension
     /// </summary>
     public static System.Data.DataView SelectToDataView(this System.Data.DataTable ThisDataTable, string SelectExpression)
     {
-        System.Data.DataTable dataTable = new System.Data.DataTable();
-        dataTable = ThisDataTable.Clone();
+        System.Data.DataTable dataTable = ThisDataTable.Clone();
         System.Data.DataRow[] dRows = ThisDataTable.Select(SelectExpression);
         for (int i = 0; i < dRows.Length; i++)
         {
@@ -913,8 +909,7 @@ public static class Extension
     /// </summary>
     public static System.Data.DataView SelectToDataView(this System.Data.DataTable ThisDataTable, string SelectExpression, string SelectSort)
     {
-        System.Data.DataTable dataTable = new System.Data.DataTable();
-        dataTable = ThisDataTable.Clone();
+        System.Data.DataTable dataTable = ThisDataTable.Clone();
         System.Data.DataRow[] dRows = ThisDataTable.Select(SelectExpression, SelectSort);
         for (int i = 0; i < dRows.Length; i++)
         {

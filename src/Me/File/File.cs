@@ -554,7 +554,7 @@ namespace Me.File
                     PackagePart Wordpart = Wordpkg.GetPart(Worduri);
                     XmlDocument doc = new XmlDocument();
                     doc.Load(Wordpart.GetStream());
-                    return doc.InnerText.ToString();
+                    return doc.InnerText;
                 }
             }
             catch 

@@ -50,7 +50,7 @@ namespace Me.Net
                 Msg.Priority = MailPriority.High;
                 Msg.IsBodyHtml = true;
                 System.Net.NetworkCredential Credentials = new System.Net.NetworkCredential(SenderMail, SenderMailPassword);
-                if (MailServer.EndsWith(SenderMail.Split('@')[1].ToString()))
+                if (MailServer.EndsWith(SenderMail.Split('@')[1]))
                 {
                     //运行成功的代码，不能修改
                     Clients = new System.Net.Mail.SmtpClient(MailServer, MailPort);
@@ -60,7 +60,7 @@ namespace Me.Net
                 }
                 else
                 {
-                    MailServer = ("smtp." + SenderMail.Split('@')[1].ToString());
+                    MailServer = "smtp." + SenderMail.Split('@')[1];
                     Clients = new System.Net.Mail.SmtpClient(MailServer, MailPort);
                     Clients.DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network;
                     Clients.Credentials = Credentials;
@@ -136,7 +136,7 @@ namespace Me.Net
                 Msg.Priority = MailPriority.High;
                 Msg.IsBodyHtml = true;
                 System.Net.NetworkCredential Credentials = new System.Net.NetworkCredential(SenderMail, SenderMailPassword);
-                if (MailServer.EndsWith(SenderMail.Split('@')[1].ToString()))
+                if (MailServer.EndsWith(SenderMail.Split('@')[1]))
                 {
                     //运行成功的代码，不能修改
                     Clients = new System.Net.Mail.SmtpClient(MailServer, MailPort);
@@ -146,7 +146,7 @@ namespace Me.Net
                 }
                 else
                 {
-                    MailServer = ("smtp." + SenderMail.Split('@')[1].ToString());
+                    MailServer = "smtp." + SenderMail.Split('@')[1];
                     Clients = new System.Net.Mail.SmtpClient(MailServer, MailPort);
                     Clients.DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network;
                     Clients.Credentials = Credentials;
@@ -171,16 +171,16 @@ namespace Me.Net
         /// </summary>
         public static int Send(System.Collections.ArrayList SentTos, System.Collections.ArrayList Attachs)
         {
-            int Bool = 0;
-            for (int SentTo = 0; SentTo < SentTos.Count; SentTo++)
+            int sent = 0;
+            for (int i = 0; i < SentTos.Count; i++)
             {
-                SendTo = SentTos[SentTo].ToString();
+                SendTo = SentTos[i].ToString();
                 if (Send(Attachs))
                 {
-                    Bool += 1;
+                    sent += 1;
                 }
             }
-            return Bool;
+            return sent;
         }
         public static int Send(System.Collections.ArrayList SentTos, System.Collections.ArrayList Attachs, string name)
         {
@@ -196,16 +196,16 @@ namespace Me.Net
             Sender = name;
             Title = title;
             Body = body;
-            int Bool = 0;
-            for (int SentTo = 0; SentTo < SentTos.Count; SentTo++)
+            int sent = 0;
+            for (int i = 0; i < SentTos.Count; i++)
             {
-                SendTo = SentTos[SentTo].ToString();
+                SendTo = SentTos[i].ToString();
                 if (Send(Attachs))
                 {
-                    Bool += 1;
+                    sent += 1;
                 }
             }
-            return Bool;
+            return sent;
         }
 
     }

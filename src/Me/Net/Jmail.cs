@@ -20,15 +20,15 @@ namespace Me.Net
                     POP3Server = "smtp." + POP3Server.Substring(5);
                 }
                 jmail.Message msg = new jmail.MessageClass();
-                string emailFrom = User.ToString().Trim();
+                string emailFrom = User.Trim();
                 msg.Silent = true;
                 msg.Logging = true;
                 msg.Charset = "GB2312";
                 msg.ContentType = "text/HTML";
                 // Recipients are split on ';' and each is added as BCC with the same MailName. An
                 // empty piece, as from a trailing ';', is passed too.
-                foreach (string theT in ToMail.Split(';'))
-                    msg.AddRecipientBCC(theT, MailName);
+                foreach (string address in ToMail.Split(';'))
+                    msg.AddRecipientBCC(address, MailName);
 
                 msg.From = emailFrom;
                 msg.FromName = FromName;

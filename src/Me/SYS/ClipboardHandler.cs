@@ -47,8 +47,7 @@ namespace Me.SYS
                 //看剪贴板中的数据是否为指定的格式
                 if (iData.GetDataPresent(System.Windows.Forms.DataFormats.UnicodeText))
                 {//UnicodeText(文本)
-                    string strTemp = (string)iData.GetData(System.Windows.Forms.DataFormats.UnicodeText);
-                    return strTemp;
+                    return (string)iData.GetData(System.Windows.Forms.DataFormats.UnicodeText);
                 }
             }
             catch { }
