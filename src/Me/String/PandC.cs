@@ -177,7 +177,6 @@ namespace Me.String
             switch (tmp)
             {
                 case "数字":
-                    #region V0.2 更新
                     // .NET numbers named groups after all unnamed ones, so the empty g1-g6 groups
                     // do not shift indices. Index 2 is the start, 3 the end, 4 ",step", 6
                     // ",width", 9 the quoted fill text and 11 the pad side. Groups 4 and 6 include
@@ -235,10 +234,8 @@ namespace Me.String
                     {
                         result.Add(Key);
                     }
-                    #endregion
                     break;
                 case "字母":
-                    #region V0.2 更新
                     ms = Regex.Matches(Key, @"(C|Char) *\((?<g1>)([a-zA-Z]) *[,|，] *(?<g2>)([a-zA-Z]) *([,|，] *(?<g3>)(\d+))? *([,|，] *(?<g4>)(\d+))? *([,|，] *\'(?<g5>)(.{0,}?)\')? *([,|，] *(?<g6>)(([a-zA-Z]{1,10})?))? *\)", RegexOptions.IgnoreCase);
                     if (ms.Count >= 1)
                     {
@@ -289,10 +286,8 @@ namespace Me.String
                     {
                         result.Add(Key);
                     }
-                    #endregion
                     break;
                 case "字符":
-                    #region V0.2 未更新
                     // The lazy match ends at the first ')', so no comma-separated item can contain
                     // one.
                     ms = Regex.Matches(Key, @"(S|String) *\((?<g1>)(.+?)\)", RegexOptions.IgnoreCase);
@@ -304,10 +299,8 @@ namespace Me.String
                     {
                         result.Add(Key);
                     }
-                    #endregion
                     break;
                 case "时间":
-                    #region V0.2 更新
                     ms = Regex.Matches(Key, @"(T|Time|DateTime) *\((?<g1>)(.{0,}?)\)", RegexOptions.IgnoreCase);
                     if (ms.Count >= 1)
                     {
@@ -441,10 +434,8 @@ namespace Me.String
                     {
                         result.Add(Key);
                     }
-                    #endregion
                     break;
                 case "数据库":
-                    #region V0.2 更新
                     // Each comma-separated name selects the first 序列 row by 名称, with single quotes
                     // doubled. Unknown names add nothing.
                     ms = Regex.Matches(Key, @"(D|DB|DataBase|Data) *\((?<g1>)(.{0,}?)\)", RegexOptions.IgnoreCase);
@@ -467,7 +458,6 @@ namespace Me.String
                     {
                         result.Add(Key);
                     }
-                    #endregion
                     break;
                 // Unrecognised or unparsed keys come back unchanged, so their ${...} text stays in
                 // the output.
