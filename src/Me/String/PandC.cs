@@ -22,8 +22,7 @@ namespace Me.String
             // Matches ${...} or $ {...} lazily, so a placeholder ends at its first '}'. The named
             // group is empty, and Groups[0] is the whole placeholder.
             string pattern = @"\$\ *{(?<数据>)(.+?)\}";
-            MatchCollection ms = null;
-            ms = Regex.Matches(mo, pattern, RegexOptions.IgnoreCase);
+            MatchCollection ms = Regex.Matches(mo, pattern, RegexOptions.IgnoreCase);
             int mscount = ms.Count;
             ArrayList mk = new ArrayList();
             for (int i = 0; i < mscount; i++)
@@ -64,8 +63,7 @@ namespace Me.String
             string str = input;
             str = str.Replace("\\n", tmp);
 
-            MatchCollection ms = null;
-            ms = Regex.Matches(str, pattern, RegexOptions.IgnoreCase);
+            MatchCollection ms = Regex.Matches(str, pattern, RegexOptions.IgnoreCase);
             int mscount = ms.Count;
             Random rm = new Random();
             // rlist needs at least one item per match, or rlist[i] throws.
@@ -441,8 +439,7 @@ namespace Me.String
                     ms = Regex.Matches(Key, @"(D|DB|DataBase|Data) *\((?<g1>)(.{0,}?)\)", RegexOptions.IgnoreCase);
                     if (ms.Count >= 1)
                     {
-                        ArrayList ssl = new ArrayList();
-                        ssl = Extension.SplitArrList(ms[0].Groups[2].Value, @",");
+                        ArrayList ssl = Extension.SplitArrList(ms[0].Groups[2].Value, @",");
                         Me.DB.Access.UsingDefaultConntionString();
                         DataTable dt = new DataTable();
                         for (int i = 0; i < ssl.Count; i++)

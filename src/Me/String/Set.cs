@@ -117,9 +117,7 @@ namespace Me.String
             }
             if (count == 0)
             {
-                string dn = "";
-                dn = Extension.Replace(PerConts, ReplaseOld, ReplaseNew, supportReg, supportSame);
-                _endConts += dn;
+                _endConts += Extension.Replace(PerConts, ReplaseOld, ReplaseNew, supportReg, supportSame);
             }
             else
             {
