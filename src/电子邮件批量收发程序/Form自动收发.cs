@@ -518,9 +518,9 @@ namespace 电子邮件批量收发程序
         {
             this.已经过去的相对时间++;
             // The clamp keeps the first assignment below within 进度.Maximum.
-            if (已经过去的相对时间 >= 500)
+            if (已经过去的相对时间 >= this.进度.Maximum)
             {
-                已经过去的相对时间 = 500;
+                已经过去的相对时间 = this.进度.Maximum;
             }
             this.进度.Value = 已经过去的相对时间;
             if (已经过去的相对时间 >= 100)
@@ -543,9 +543,9 @@ namespace 电子邮件批量收发程序
             if (已经过去的相对时间 >= 450)
             {
                 int p = 450 + (int)((已经过去的相对时间 - 450) * 0.001);
-                if (p > 500)
+                if (p > this.进度.Maximum)
                 {
-                    p = 500;
+                    p = this.进度.Maximum;
                 }
                 this.进度.Value = p;
             }
